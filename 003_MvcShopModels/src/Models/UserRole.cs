@@ -1,0 +1,30 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace MvcShop.Models.Models
+{
+    //模型级验证
+    [MetadataType(typeof(UserRoleMetadata))]
+    public class UserRole
+    {
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public UserRole()
+        { }
+    }
+    public class UserRoleMetadata
+    {
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        [Required(ErrorMessage = "用户ID不能空。")]
+        public int UserId { get; set; }
+
+        /// <summary>
+        /// 角色ID
+        /// </summary>
+        [Required(ErrorMessage = "角色ID不能空。")]
+        public int RoleId { get; set; }
+    }
+
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Data.EntityClient;
+using System.Data.Objects;
+using System.Configuration;
+
+namespace MvcShop.Models.Repositories
+{
+    public static class BaseRepository
+    {
+        //此处定义共有数据上下文使得AttributesRepository、CategoryRepository公共使用一个上下文环境
+        //通过这种方式能够使得在组合保存多个数据模型下数据上下文一致，不会出现在不同上下文提交保存的更新错误
+        public static LorviZaEntities1 sse;
+        //数据库连接
+        public static System.Data.EntityClient.EntityConnection conn;
+
+        /// <summary>
+        /// 获得数据库实体连接
+        /// </summary>
+        /// <param name="connectionString">数据库连接字符串</param>
+        public static EntityConnection GetEntityConnection(string connectionString)
+        {
+            string path = String.Format("res://*/{0}.csdl|res://*/{0}.ssdl|res://*/{0}.msl", "Models.LorviZa");
+            EntityConnectionStringBuilder csb = new EntityConnectionStringBuilder
+            {
+                Metadata = path,
+                Provider = "System.Data.SqlClient",
+                ProviderConnectionString = connectionString
+            };
+            EntityConnection conn = new EntityConnection(csb.ToString());
+            return conn;
+        }
+
+        /// <summary>
+        /// 定义EntityFrmaework数据上线文
+        /// </summary>
+        public static LorviZaEntities1 CreateDataContext()
+        {
+            //采用数据上下文公用一个连接的模式，能够使得在组合保存多个数据模型下，数据上下文一致
+            //否则会出现在不同上下文提交保存的更新错误
+            if (conn==null)
+            {
+                conn = BaseRepository.GetEntityConnection(ConfigurationManager.ConnectionStrings["ApplicationServices"].ConnectionString);
+            }
+            sse= new LorviZaEntities1(conn);
+            return sse;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace MvcShop.Models.Repositories
+{
+    /// <summary>
+    /// Sort direction for ordered queries.
+    /// </summary>
+    public enum OrderType
+    {
+        ASC,
+        DESC
+    }
+}

@@ -1,0 +1,13 @@
+namespace MvcShop.Models.Services
+{
+    public class CategoryMove
+    {
+        public void UpOne()
+        {
+        }
+
+        public void DownOne()
+        {
+        }
+    }
+}
