@@ -51,13 +51,20 @@ namespace MvcAjax
         {
             // The mere presence of this header marks a partial request, even when its value is
             // empty.
-            return request.Headers["MvcAjax_AvailablePanels"] != null;
+            return AvailablePanelsHeader(request) != null;
+        }
+
+        // FastCGI hosts carry header names as CGI variables and hand "MvcAjax_AvailablePanels" on
+        // as "MvcAjax-AvailablePanels".
+        private static string AvailablePanelsHeader(HttpRequest request)
+        {
+            return request.Headers["MvcAjax_AvailablePanels"] ?? request.Headers["MvcAjax-AvailablePanels"];
         }
 
         private static string[] GetAvailablePanels(HttpRequest request)
         {
             // The header holds UpdateAreaIDs joined by ';', for example "a;b" gives ["a","b"].
-            return request.Headers["MvcAjax_AvailablePanels"].Split(';');
+            return AvailablePanelsHeader(request).Split(';');
         }
 
         private Dictionary<string, MvcAjaxPanel> m_mvcAjaxPanels;
