@@ -5,6 +5,7 @@ namespace MvcShop.Models
     /// </summary>
     public enum PositionType
     {
+        Admin = 0, // marks the admin product form; not a placement
         普通商品 = 1,
         推荐商品,
         热门商品,

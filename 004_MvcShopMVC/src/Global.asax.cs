@@ -8,7 +8,7 @@ using Castle.Windsor.Configuration.Interpreters;
 using MvcShop.MVC.Controllers;
 using MvcShop.MVC.IOC;
 using MvcShop.MVC.IoC;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.Linq.Expressions;
 using System.Web.SessionState;
 

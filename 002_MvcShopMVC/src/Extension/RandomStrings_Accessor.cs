@@ -74,10 +74,8 @@ namespace MvcShop.MVC.Extension
         ///m_rnd 的访问器
         ///</summary>
 	[ShadowingAttribute("m_rnd")]
-        public Random m_rnd {
-            // Setting m_rnd to a Random built from a fixed seed gives a repeatable sequence. Tests
-            // can then assert on exact output, provided the methods draw from this field.
-            get { return (Random)m_privateObject.GetField("m_rnd"); }
+        public System.Security.Cryptography.RandomNumberGenerator m_rnd {
+            get { return (System.Security.Cryptography.RandomNumberGenerator)m_privateObject.GetField("m_rnd"); }
             set { m_privateObject.SetField("m_rnd", value); }
         }
 

@@ -1,7 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 
-namespace MvcShop.Models.Models
+namespace MvcShop.Models
 {
   [MetadataType(typeof(ControllerActionRoleMetadata))]
   public partial class ControllerActionRole

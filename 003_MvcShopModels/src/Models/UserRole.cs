@@ -1,10 +1,10 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace MvcShop.Models.Models
+namespace MvcShop.Models
 {
     //模型级验证
     [MetadataType(typeof(UserRoleMetadata))]
-    public class UserRole
+    public partial class UserRole
     {
         /// <summary>
         /// 构造函数

@@ -23,7 +23,7 @@ namespace MvcShop.Models.Repositories
             EntityConnectionStringBuilder csb = new EntityConnectionStringBuilder
             {
                 Metadata = path,
-                Provider = "System.Data.SqlClient",
+                Provider = ConfigurationManager.ConnectionStrings["ApplicationServices"].ProviderName,
                 ProviderConnectionString = connectionString
             };
             EntityConnection conn = new EntityConnection(csb.ToString());

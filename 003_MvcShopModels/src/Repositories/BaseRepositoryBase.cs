@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.Objects;
 using System.Linq;
-using MvcShop.Models.Models;
+using MvcShop.Extensions;
 
 namespace MvcShop.Models.Repositories
 {

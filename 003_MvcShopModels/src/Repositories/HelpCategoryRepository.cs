@@ -1,5 +1,3 @@
-using MvcShop.Models.Models;
-
 namespace MvcShop.Models.Repositories
 {
     public class HelpCategoryRepository : BaseRepositoryBase<HelpCategory>, IHelpCategoryRepository<HelpCategory>

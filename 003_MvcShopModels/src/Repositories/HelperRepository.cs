@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using MvcShop.Models.Models;
 using MvcShop.Models.ViewDataModels;
 
 namespace MvcShop.Models.Repositories

@@ -6,6 +6,11 @@ namespace MvcShop.Models.Repositories
     public enum OrderType
     {
         ASC,
-        DESC
+        DESC,
+        Asc = ASC,
+        Desc = DESC,
+        ascending = ASC,
+        descending = DESC,
+        Descending = DESC
     }
 }

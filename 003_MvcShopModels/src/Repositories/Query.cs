@@ -63,7 +63,7 @@ namespace MvcShop.Models.Repositories
                 {
                     if (expr.Length > 0)
                         expr += ",";
-                    expr += string.Format("it.{0} {1}", field, OrderType.ToString());
+                    expr += string.Format("it.{0} {1}", field, OrderType == OrderType.DESC ? "DESC" : "ASC");
                 }
                 return expr;
             }

@@ -5,10 +5,7 @@ using System.Linq.Expressions;
 using System.Web;
 using MvcShop.Models;
 using MvcShop.Models.Repositories;
-using MvcShop.Extensions.PagedList;
-using System.Linq.Dynamic;
 using MvcShop.Extensions;
-using MvcShop.Models.ViewModels;
 using System.Data.Objects;
 using MvcShop.Models.ViewDataModels;
 

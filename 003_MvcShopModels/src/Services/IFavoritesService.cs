@@ -4,7 +4,7 @@ namespace MvcShop.Models.Services
 {
     using System.Collections.Generic;
     
-    public interface IFavoritesService:IService
+    public interface IFavoritesService
     {
         /// <summary>
         /// Returns at most ten of the user's favourites, in no fixed order.

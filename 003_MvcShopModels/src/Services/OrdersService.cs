@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using MvcShop.Models.Services.Interfaces;
 using MvcShop.Models.ViewDataModels;
 
 namespace MvcShop.Models.Services

@@ -63,6 +63,22 @@ namespace MvcShop.Models.Services
             return result;
         }
 
+        public void CreateUser(User user)
+        {
+            dataContext.Users.AddObject(user);
+            dataContext.SaveChanges();
+        }
+
+        /// <summary>
+        /// A user counts as online until the LastLogoutTime that ValidateUser sets, 30 minutes after the login.
+        /// </summary>
+        public int GetUser(string userName, out bool userIsOnline)
+        {
+            var user = dataContext.Users.FirstOrDefault(c => c.UserName == userName);
+            userIsOnline = user != null && user.LastLogoutTime > DateTime.Now;
+            return user == null ? 0 : user.UserId;
+        }
+
         public UserInfo GetUserInfoByName(string name)
         {
             var user = from c in dataContext.Users

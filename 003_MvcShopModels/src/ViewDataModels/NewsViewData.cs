@@ -61,7 +61,7 @@ namespace MvcShop.Models.ViewDataModels
             return this;
         }        
 
-        public NewsViewData WithNewsList(IEnumerable<MvcShop.Models.NewsList> newsList)
+        public NewsViewData WithNewsList(IEnumerable<NewsList> newsList)
         {
             NewsList = newsList;
             return this;

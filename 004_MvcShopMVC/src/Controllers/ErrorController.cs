@@ -2,9 +2,8 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 
-using MvcShop.MVC.Configuration;
+using MvcShop.Extensions;
 using MvcShop.MVC.Services;
-using MvcShop.MVC.Provider;
 
 namespace MvcShop.MVC.Controllers {
     [OutputCache(Location = System.Web.UI.OutputCacheLocation.None)]

@@ -15,7 +15,7 @@ namespace MvcShop.MVC.Controllers
         // GET: /Test/
         public ActionResult Index()
         {
-            var log = (ILog)MvcApplication.Container["txtLog"];
+            var log = MvcApplication.Container.Resolve<ILog>("txtLog");
             ViewData["log"] = log.Write("miretec ");
             var h = HttpContext;
             var handler = new ResourcesHandler();

@@ -13,7 +13,7 @@ namespace MvcShop.MVC.Extension
         private static IMsCache InternalCache
         {
             [DebuggerStepThrough]
-            get { return (IMsCache)MvcApplication.Container["msCache"]; }
+            get { return MvcApplication.Container.Resolve<IMsCache>("msCache"); }
         }
 
         /// <summary>

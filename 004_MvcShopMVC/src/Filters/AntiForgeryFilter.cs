@@ -10,6 +10,10 @@ namespace MvcShop.MVC.Filters
         private long _ticks;
 
         AntiForgeryToken aft = new AntiForgeryToken();
+        public AntiForgeryFilter()
+            : this(Extensions.AntiForgeryFilterStandard.Default)
+        {
+        }
         public AntiForgeryFilter(int minutes)
         {
             _minutes = minutes;

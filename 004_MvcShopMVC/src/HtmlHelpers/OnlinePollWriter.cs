@@ -6,6 +6,7 @@ namespace MvcShop.MVC.HtmlHelpers
     using System.Web.UI;
     using System.Collections.Generic;
     using MvcShop.Models;
+    using MvcShop.Extensions;
     public class OnlinePollWriter
     {
         private readonly IEnumerable<PollOption> _pollOp;

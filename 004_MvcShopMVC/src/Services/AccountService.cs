@@ -15,7 +15,7 @@ namespace MvcShop.MVC.Services
 
         private static IMsCache MsCache
         {
-            get { return (IMsCache) MvcApplication.Container["msCache"]; }
+            get { return MvcApplication.Container.Resolve<IMsCache>("msCache"); }
         }
 
         public static bool IsAllowed(Role role, string controllerName, string actionName)

@@ -5,13 +5,11 @@ using Castle.Windsor.Installer;
 using Castle.Core;
 using Castle.Windsor.Configuration.Interpreters;
 using Castle.MicroKernel.Resolvers.SpecializedResolvers;
-using MvcShop.MVC.ControllerFactorys;
 using MvcShop.Core.Architecture.Windsor;
 using MvcShop.Models.Repositories;
 using MvcShop.Models;
 using MvcShop.MVC.Services;
 using MvcShop.Core.Architecture.Cache;
-using karbonFramework.Web.Caching;
 
 namespace MvcShop.MVC.Test
 {

@@ -3,7 +3,7 @@ using System.Web;
 using System.Web.Mvc;
 
 using MvcShop.MVC.Controllers;
-using MvcShop.MVC.Provider;
+using MvcShop.Extensions;
 
 namespace MvcShop.MVC.ViewPage {
     public class LorviZaViewMasterPage : ViewMasterPage {

@@ -26,6 +26,10 @@ namespace MvcShop.MVC.Handlers.Resources
                 base(target) {
         }
         
+        public ResourcesHandler_Accessor() : 
+                base(new PrivateObject(m_privateType.ReferencedType, new object[0])) {
+        }
+        
         public static PrivateType ShadowedType {
             get {
                 return m_privateType;

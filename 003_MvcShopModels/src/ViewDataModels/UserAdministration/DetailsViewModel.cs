@@ -9,7 +9,7 @@ namespace MvcShop.Models.ViewDataModels.UserAdministration
 	/// </summary>
 	public class DetailsViewModel
 	{
-		public enum StatusEnum { Offline, Online, LockedOut, Unapproved };
+		public enum StatusEnum { Offline, Online, LockedOut, NotApproved };
 		public string DisplayName { get; set; }
 		public StatusEnum Status { get; set; }
 		public MembershipUser User { get; set; }

@@ -15,7 +15,7 @@ namespace MvcShop.MVC.Handlers.Resources
          //创建样式表处理程序。
         public ResourcesHandler() 
         {
-            configuration = (IConfigurationManager)MvcApplication.Container["core"];
+            configuration = MvcApplication.Container.Resolve<IConfigurationManager>("core");
         }
         
         public ResourcesHandler(IConfigurationManager configurationManager)

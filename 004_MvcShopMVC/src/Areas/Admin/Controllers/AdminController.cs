@@ -6,7 +6,6 @@ using System.Xml.Linq;
 
 using MvcShop.Core.Architecture.Cache;
 using MvcShop.Models;
-using MvcShop.Models.Membership;
 using MvcShop.Models.Repositories;
 using MvcShop.Models.ViewDataModels;
 namespace MvcShop.MVC.Areas.Admin.Controllers

@@ -8,7 +8,6 @@ using System.IO;
 using MvcShop.Core.Architecture.Cache;
 using MvcShop.Models;
 using MvcShop.Models.Repositories;
-using MvcShop.Models.SerializableModels;
 using MvcShop.Models.ViewDataModels;
 using xVal.ServerSide;
 

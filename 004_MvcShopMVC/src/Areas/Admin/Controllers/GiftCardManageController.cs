@@ -7,7 +7,6 @@ using MvcShop.Models.Repositories;
 using System.Collections;
 using System.ComponentModel;
 using MvcShop.MVC.Extension;
-using MvcShop.Core.Architecture.Http;
 using MvcShop.Models.ViewDataModels;
 using System.Security.Cryptography;
 

@@ -7,6 +7,7 @@ using System.Web.Mvc;
 using MvcShop.Models;
 using MvcShop.Models.Repositories;
 using MvcShop.Models.ViewDataModels;
+using MvcShop.Extensions;
 using xVal.ServerSide;
 
 namespace MvcShop.MVC.Areas.Admin.Controllers

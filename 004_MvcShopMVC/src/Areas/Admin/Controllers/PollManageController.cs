@@ -11,8 +11,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
     using MvcShop.Models.Repositories;
     using MvcShop.Models.ViewDataModels;
     using MvcShop.MVC.Areas.Admin.Controllers;
-    using MvcShop.MVC.Helpers;
-    using MvcShop.MVC.Provider;
+    using MvcShop.Extensions;
     using xVal.ServerSide;
     public class PollManageController : Controller {
         private IPollOptionRepository<PollOption> _pollOptionRepository;

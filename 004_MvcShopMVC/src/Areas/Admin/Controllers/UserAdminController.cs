@@ -11,6 +11,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
     using MvcShop.Models.Repositories;
     using MvcShop.Models.Services;
     using MvcShop.Models.ViewDataModels;
+    using xVal.ServerSide;
 
     public class UserAdminController : Controller
     {

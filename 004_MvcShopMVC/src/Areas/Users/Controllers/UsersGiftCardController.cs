@@ -6,9 +6,9 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
 	using System.Text.RegularExpressions;
 	using System.Web.Mvc;
 
-	using Models;
-	using Models.Repositories;
-	using Models.Services;
+	using MvcShop.Models;
+	using MvcShop.Models.Repositories;
+	using MvcShop.Models.Services;
 	using Core.Architecture.Cache;
 	using Extensions;
 	using Extensions.Encryption;

@@ -7,12 +7,12 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
 	using xVal.ServerSide;
 
 	using MvcShop.MVC.Controllers;
-	using Models;
+	using MvcShop.Models;
 	using Extensions;
-	using Models.Repositories;
-	using Models.Services;
+	using MvcShop.Models.Repositories;
+	using MvcShop.Models.Services;
 	using Extensions.Encryption;
-	using Models.ViewDataModels;
+	using MvcShop.Models.ViewDataModels;
 
 	public class UsersOrdersController : BaseController {
 		private const int pageSize = 10;

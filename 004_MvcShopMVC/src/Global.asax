@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="MvcShop.MVC.MvcApplication" Language="C#" %>
