@@ -1,7 +1,9 @@
 # Shared by .ci/run, scripts/start and scripts/stop: installs what is missing and runs the
 # PostgreSQL cluster (127.0.0.1:$PGPORT, user postgres, trust) that the site and the tests use.
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
-RUN="$ROOT/.run"
+RUN="${MVCSHOP_RUN:-$ROOT/.run}"
+SITE_PORT="${MVCSHOP_PORT:-8080}"
+FCGI_PORT="${MVCSHOP_FCGI_PORT:-9000}"
 PGBIN=/usr/lib/postgresql/15/bin
 PGPORT=5433
 PGDATA=/tmp/mvcshop-pg

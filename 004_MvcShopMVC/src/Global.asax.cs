@@ -148,7 +148,7 @@ namespace MvcShop.MVC
 
             Server.ClearError();
 
-            IController controller = new ErrorController();
+            IController controller = new ErrorController { BaseControllerService = container.Resolve<Services.IBaseControllerService>() };
             controller.Execute(new RequestContext(new HttpContextWrapper(Context), routeData));
         }
 

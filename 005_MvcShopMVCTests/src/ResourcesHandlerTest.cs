@@ -73,8 +73,8 @@ namespace MvcShop.MVC.Tests
             ResourcesHandler target = new ResourcesHandler(new ConfigurationManagerWrapper());
            // The query string "name=css" is the request data given to the handler. The
            // StringWriter takes the response output without a running server.
-           HttpContext context = new HttpContext(new HttpRequest("resources.axd", "Http://localost:1957/resources.axd", "name=css"), 
-                new HttpResponse(new StringWriter()));
+           HttpContext context = new HttpContext(new System.Web.Hosting.SimpleWorkerRequest("resources.axd", "name=css", 
+                new StringWriter()));
             //Act
             target.ProcessRequest(context);
 
@@ -89,9 +89,9 @@ namespace MvcShop.MVC.Tests
         public void GetSettingTest()
         {
             //Arrange
-            IConfigurationManager configuration = null;
+            IConfigurationManager configuration = new ConfigurationManagerWrapper();
             
-            // With a null configuration and an empty key, the test expects GetSetting to return
+            // No resource of the site's configuration has an empty name, so the test expects GetSetting to return
             // null.
             string resourcesKey = string.Empty;
             
@@ -111,9 +111,9 @@ namespace MvcShop.MVC.Tests
         {
             //Arrange
             ResourcesHandler_Accessor target = new ResourcesHandler_Accessor();
-            // Both inputs are null, and the test expects null back from GetResources.
+            // A resource with no files leaves nothing to read or serve, and the test expects null back from GetResources.
             HttpContextBase context = null;
-            ResourcesElement setting = null;
+            ResourcesElement setting = new ResourcesElement { Name = "empty", Files = "" };
             HandlerCacheItem_Accessor expected = null;
             //Act
            HandlerCacheItem_Accessor actual = target.GetResources(context, setting);

@@ -22,7 +22,7 @@ namespace MvcShop.MVC.Tests
         {
             // With a current HttpContext, Mono reads the configuration as a web application's, not App.config.
             HttpContext.Current = null;
-            var config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../004_MvcShopMVC/src/Configuration/ShopIoc.config");
+            var config = Path.Combine(Site.Root, "Configuration/ShopIoc.config");
             var container = AddContainer.ConfigureContainer(new WindsorContainer(new XmlInterpreter(config)));
 
             var controllers = typeof(MvcApplication).Assembly.GetTypes()

@@ -5,11 +5,9 @@ namespace MvcShop.MVC.Controllers
     using System.Web.Mvc;
     using System.Web.Security;
     using Microsoft.VisualStudio.TestTools.UnitTesting;
-    using MvcShop.Core.Utilitys;
     using MvcShop.Extensions;
     using MvcShop.Models;
     using MvcShop.Models.Repositories;
-    using MvcShop.Models.Repositories.EF;
     using MvcShop.Models.Services;
     using MvcShop.Models.ViewDataModels;
     using MvcShop.MVC.Controllers;

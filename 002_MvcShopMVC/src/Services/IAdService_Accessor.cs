@@ -1,7 +1,6 @@
 namespace MvcShop.MVC.Services
 {
     using System;
-    using MvcShop.Models.ViewDataModels.Ad;
     using System.Web;
     
     

@@ -117,7 +117,9 @@ namespace MvcShop.MVC.Controllers
 
                     // A user with a role always goes to the admin index and returnUrl is ignored
                     // for them.
-                    if (MembershipService.ValidateRole(userid, out role))
+                    var hasRole = MembershipService.ValidateRole(userid, out role);
+                    Session["CurrentRole"] = role;
+                    if (hasRole)
                     {
                         return RedirectToRoute("Admin_UserAdmin", new { controller = "Admin", action = "Index" });
 
@@ -162,12 +164,13 @@ namespace MvcShop.MVC.Controllers
         public ActionResult Register(RegisterModel model)
         {
             // Data-annotation errors are copied into ModelState under the "registerModel" prefix
-            // and the form is returned at once, before any token is set.
+            // and the form is returned at once, with a new token.
             var errors = DataAnnotationsValidationRunner.GetErrors(model);
             if (errors.Any())
             {
                 var rulesException = new RulesException(errors);
                 rulesException.AddModelStateErrors(this.ModelState, "registerModel");
+                SetToken();
                 return View(model);
             }
 

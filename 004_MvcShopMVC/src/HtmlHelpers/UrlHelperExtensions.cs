@@ -84,7 +84,7 @@ namespace MvcShop.MVC.HtmlHelpers {
 		}
 
 		public static string ToProduct(this UrlHelper urlHelper, int GategoryId, int ProductId) {
-			return urlHelper.RouteUrl("Products", new { gId = GategoryId, id = ProductId });
+			return urlHelper.RouteUrl("Products", new { gategoryId = GategoryId, productId = ProductId });
 		}
 
 		public static string ToUserRemark(this UrlHelper urlHelper, int productId) {
@@ -131,7 +131,7 @@ namespace MvcShop.MVC.HtmlHelpers {
 		//收藏
 		public static string ToFavorites(this UrlHelper urlHelper, int productId) {
 			return urlHelper.RouteUrl("Users_default",
-				new { Controller = "UsersHome", Action = "AddFavorites", ProductId = productId });
+				new { Controller = "UsersHome", Action = "AddFavorites", id = productId });
 		}
 		#endregion
 

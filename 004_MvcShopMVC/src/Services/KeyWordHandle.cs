@@ -8,7 +8,7 @@ namespace MvcShop.MVC.Services
         public static string[] Handle(string keyWord)
         {
             var kvRet = new string[2];
-            string[] s = keyWord.Trim().Split(' ');
+            string[] s = (keyWord ?? "").Trim().Split(' ');
             if (s.Length > 1)
             {
                 var i = 0;

@@ -33,6 +33,15 @@ namespace MvcShop.MVC.Handlers.Resources
                     var cacheItem = GetResources(context, setting);
                     if (cacheItem != null)
                     {
+                        //内容未变时返回304,让浏览器加载缓存
+                        if (setting.CacheDurationInDays > 0 && setting.GenerateETag && context.Request.Headers["If-None-Match"] == cacheItem.ETag)
+                        {
+                            context.Response.StatusCode = 304;
+                            context.Response.StatusDescription = "Not Modified";
+                            context.Response.Cache.SetETag(cacheItem.ETag);
+                            context.CacheResponseFor(TimeSpan.FromDays(setting.CacheDurationInDays));
+                            return;
+                        }
                         //将内容写回到响应。
                         var response = context.Response;
                         response.ContentType = setting.ContentType;

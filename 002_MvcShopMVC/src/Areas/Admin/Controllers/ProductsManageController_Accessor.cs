@@ -7,7 +7,6 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
     using MvcShop.Core;
     using MvcShop.Models;
     using MvcShop.Models.Repositories;
-    using MvcShop.Models.Repositories.EF;
     using MvcShop.Models.Services;
     using MvcShop.Models.ViewDataModels;
     using MvcShop.MVC.Areas.Admin.Controllers;

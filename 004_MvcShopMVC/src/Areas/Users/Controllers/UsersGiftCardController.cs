@@ -54,8 +54,8 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
 				return View();
 			}
 			var result = _amountService.UserRecharge(giftCardNo, giftCardKey, User.Identity.Name);
-			if (!result) return RedirectToAction("PageMessage", "UsersHome", new { id = "充值不成功，可能服务器出错了。" });
-			return RedirectToAction("PageMessage", "UsersHome", new { id = "充值成功。" });
+			if (!result) return RedirectToAction("PageMessage", "UsersHome", new { message = "充值不成功，可能服务器出错了。" });
+			return RedirectToAction("PageMessage", "UsersHome", new { message = "充值成功。" });
 		}
 
 		public ActionResult GetDefaultKeyWrod() {
@@ -81,7 +81,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
 			int i = 0;
 			int count = keyword.Count() - 1;
 			foreach (var kc in keyword) {
-				strb.AppendFormat("<a href=\"{0}\">", Url.RouteUrl("Default", new { Controller = "Search", Action = "Q", q = kc }));
+				strb.AppendFormat("<a href=\"{0}\">", Url.RouteUrl("Default", new { Controller = "Search", Action = "Q", keywords = kc }));
 				strb.Append(kc);
 				if (i == count) {
 					strb.Append("</a>");
