@@ -37,11 +37,8 @@ namespace MvcShop.Models
         [Range(1,4, ErrorMessage="显示位置不正确.")]
         [DisplayName("显示位置")]
         public int Position { get; set; }
-        /// <summary>
-        /// The display name is empty, so labels built from it show no text.
-        /// </summary>
         [Required(ErrorMessage = "关键字不能为空。")]
-        [DisplayName("")]
+        [DisplayName("关键字")]
         [StringLength(250, ErrorMessage = "关键字不能超过250个字节.")]
         public string KeyWord { get; set; }
         [Required(ErrorMessage = "商品简述不能为空。")]

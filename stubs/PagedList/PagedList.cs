@@ -7,6 +7,8 @@ namespace PagedList
 {
     public interface IPagedList<T> : IList<T>
     {
+        int PageIndex { get; }
+        bool HasNextPage { get; }
     }
 
     public class PagedList<T> : List<T>, IPagedList<T>
@@ -17,6 +19,11 @@ namespace PagedList
         public PagedList(IEnumerable<T> superset, int pageIndex, int pageSize)
             : base(superset.Skip(pageIndex * pageSize).Take(pageSize))
         {
+            PageIndex = pageIndex;
+            HasNextPage = superset.Count() > (pageIndex + 1) * pageSize;
         }
+
+        public int PageIndex { get; private set; }
+        public bool HasNextPage { get; private set; }
     }
 }

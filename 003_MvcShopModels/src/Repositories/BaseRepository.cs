@@ -9,8 +9,10 @@ namespace MvcShop.Models.Repositories
     {
         //此处定义共有数据上下文使得AttributesRepository、CategoryRepository公共使用一个上下文环境
         //通过这种方式能够使得在组合保存多个数据模型下数据上下文一致，不会出现在不同上下文提交保存的更新错误
+        [ThreadStatic]
         public static LorviZaEntities1 sse;
         //数据库连接
+        [ThreadStatic]
         public static System.Data.EntityClient.EntityConnection conn;
 
         /// <summary>

@@ -89,7 +89,6 @@ namespace MvcShop.MVC.Controllers
             return PartialView("Bargain", fproducts);
         }
 
-        [OutputCache(Duration = 3600, VaryByParam = "none")]
         public ActionResult HotNews()
         {
             IEnumerable<NewsList> newsList;

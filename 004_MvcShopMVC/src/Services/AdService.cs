@@ -77,7 +77,7 @@ namespace MvcShop.MVC.Services
 			{
 				if (adsContent == null)
 				{
-					s.Append("<a href=\"" + siteUrl + "/ads/freead?mark=" + _mark + "\" target=\"_blank\">广告位招租中</a>");
+					s.Append("<a href=\"" + siteUrl + "/Ads/FreeAd?mark=" + _mark + "\" target=\"_blank\">广告位招租中</a>");
 				}
 				else
 				{
@@ -89,7 +89,7 @@ namespace MvcShop.MVC.Services
 			{
 				if (adsContent == null)
 				{
-					s.Append("<A href=\"" + siteUrl + "/ads/freead?mark=" + _mark + "\" target=\"_black\"><img src=\"" + siteUrl + "uploads/ads/images/picad_zz.gif\" class=\"adimg\" border=\"0\"/></a>");
+					s.Append("<A href=\"" + siteUrl + "/Ads/FreeAd?mark=" + _mark + "\" target=\"_black\"><img src=\"" + siteUrl + "uploads/ads/images/picad_zz.gif\" class=\"adimg\" border=\"0\"/></a>");
 				}
 				else
 				{
@@ -111,7 +111,7 @@ namespace MvcShop.MVC.Services
 				// again.
 				if (adsList.Count() == 0)
 				{
-					s.Append("<li><a href=\"" + siteUrl + "ads/freead?mark=" + _mark + "\" target=\"_blank\">广告位招租中</a></li>");
+					s.Append("<li><a href=\"" + siteUrl + "Ads/FreeAd?mark=" + _mark + "\" target=\"_blank\">广告位招租中</a></li>");
 				}
 				else
 				{
@@ -127,7 +127,7 @@ namespace MvcShop.MVC.Services
 			{
 				if (adsList.Count() == 0)
 				{
-					s.Append("<li><a href=\"" + siteUrl + "ads/freead?mark=" + _mark + "\" target=\"_black\"><img src=\"" + siteUrl + "uploads/ads/images/picad_zz.gif\" class=\"adimg\" border=\"0\"/></a></li>");
+					s.Append("<li><a href=\"" + siteUrl + "Ads/FreeAd?mark=" + _mark + "\" target=\"_black\"><img src=\"" + siteUrl + "uploads/ads/images/picad_zz.gif\" class=\"adimg\" border=\"0\"/></a></li>");
 
 				}
 				else

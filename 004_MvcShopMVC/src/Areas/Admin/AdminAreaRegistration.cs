@@ -38,7 +38,7 @@ namespace MvcShop.MVC.Areas.Admin
                 "Admin_default",  // 路由名称
                 "Admin/{controller}/{action}/{id}",  // 带有参数的 URL
                 new { controller = "Index", action = "" }, // 参数默认值
-                new { controller = "^\\w+", action = "\\d+"}
+                new { controller = "^\\w+", id = "\\d+"}
             );
 
             // This is the route LogOn redirects admins to; it defaults to Admin/ManageIndex.

@@ -353,10 +353,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             _productRepository.Add(product);//添加产品
             _productRepository.SaveChanges();//提交保存
 
-            var ce = new EqualCriteria("ShelvesTime", product.ShelvesTime);
+            var ce = new EqualParameterCriteria("ShelvesTime", product.ShelvesTime);
             ce.And(new EqualCriteria("ProductName", product.ProductName));
             Product progone = _productRepository.Find(ce).FirstOrDefault();
-            return RedirectToAction("AddPImage", new { id = progone.ProductId });
+            return RedirectToAction("Edit", new { id = progone.ProductId });
         }
 
 
