@@ -9,10 +9,8 @@ namespace MvcShop.Models.Repositories
     {
         //此处定义共有数据上下文使得AttributesRepository、CategoryRepository公共使用一个上下文环境
         //通过这种方式能够使得在组合保存多个数据模型下数据上下文一致，不会出现在不同上下文提交保存的更新错误
-        [ThreadStatic]
         public static LorviZaEntities1 sse;
         //数据库连接
-        [ThreadStatic]
         public static System.Data.EntityClient.EntityConnection conn;
 
         /// <summary>
@@ -37,13 +35,12 @@ namespace MvcShop.Models.Repositories
         /// </summary>
         public static LorviZaEntities1 CreateDataContext()
         {
-            //采用数据上下文公用一个连接的模式，能够使得在组合保存多个数据模型下，数据上下文一致
-            //否则会出现在不同上下文提交保存的更新错误
+            //conn 只提供连接串：每个数据上下文用自己的连接，同时处理的请求不会共用一个连接
             if (conn==null)
             {
                 conn = BaseRepository.GetEntityConnection(ConfigurationManager.ConnectionStrings["ApplicationServices"].ConnectionString);
             }
-            sse= new LorviZaEntities1(conn);
+            sse= new LorviZaEntities1(new EntityConnection(conn.ConnectionString));
             return sse;
         }
     }

@@ -221,6 +221,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             var submitOrders = _orderRepository.Find(submitCriteria).FirstOrDefault();
             
             _orderRepository.Del(submitOrders);
+            _orderRepository.SaveChanges();
             return this.RedirectToAction(c => c.ManageOrder(1));
         }
        

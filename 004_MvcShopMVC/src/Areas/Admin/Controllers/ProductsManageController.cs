@@ -551,7 +551,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             bool IsExists = System.IO.Directory.Exists(uppath);
             foreach (string file in Request.Files)
             {
-                if (count < 7)
+                if (count < 6)
                 {
                     //以下情况跳过执行循环的剩余语句
                     if (Request.Files[file].ContentLength == 0)
@@ -569,7 +569,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
 
                     //验证图片的合法性
                     string fileType = Request.Files[file].ContentType;
-                    if (fileType == "image/bmp" || fileType == "image/gif" || fileType == "image/pjpeg")
+                    if (fileType == "image/bmp" || fileType == "image/gif" || fileType == "image/pjpeg" || fileType == "image/jpeg")
                     {
                         //获取图片后缀
                         string fileExt = Path.GetExtension(Request.Files[file].FileName);

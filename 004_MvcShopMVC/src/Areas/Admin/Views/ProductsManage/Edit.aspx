@@ -40,16 +40,16 @@
     <form action="<%= Url.Action("AddProductImages", new { id }) %>" method="post" enctype="multipart/form-data" target="upload">
         <input type="file" name="image1" /> <input type="file" name="image2" /> <input type="file" name="image3" /> <input type="submit" value="上传" />
     </form>
-    <iframe name="upload" onload="images()" style="height:2em;border:0"></iframe>
+    <iframe name="upload" onload="showImages()" style="height:2em;border:0"></iframe>
     <h3>商品特性</h3>
     <div id="ppc"></div>
     <p><select id="PropertyId"><% foreach (var pp in d.Product_properties) { %><option value="<%= pp.Product_propertyId %>"><%= Html.Encode(pp.PropertyName) %></option><% } %></select>
         <input id="PropertyContent" /> <button onclick="addPPC()">添加特性</button></p>
     <script type="text/javascript">
-        function images() {
+        function showImages() {
             get("<%= Url.Action("GetImages", new { id }) %>", function (list) {
                 document.getElementById("images").innerHTML = list.map(function (i) {
-                    return "<span><img src='<%= Url.Content("~/") %>" + esc(i.ImageAddress.split(".")[0]) + "-thumnail.png' /> <a href='#' onclick='return del(\"<%= Url.Action("DeleteImage") %>?id=" + i.Product_ImageId + "\", images)'>删除</a></span> ";
+                    return "<span><img src='<%= Url.Content("~/") %>" + esc(i.ImageAddress.split(".")[0]) + "-thumnail.png' /> <a href='#' onclick='return del(\"<%= Url.Action("DeleteImage") %>?id=" + i.Product_ImageId + "\", showImages)'>删除</a></span> ";
                 }).join("");
             });
         }
@@ -65,7 +65,7 @@
             var body = new URLSearchParams({ ProductId: "<%= id %>", PropertyId: document.getElementById("PropertyId").value, PropertyContent: document.getElementById("PropertyContent").value });
             fetch("<%= Url.Action("AddPPC") %>", { method: "POST", body: body }).then(function (r) { return r.json(); }).then(function (r) { alert(r.msg); ppc(); });
         }
-        images(); ppc();
+        showImages(); ppc();
     </script>
     <% } %>
 </asp:Content>
