@@ -15,6 +15,7 @@ install_missing() {
   command -v fastcgi-mono-server4 >/dev/null || need="$need mono-fastcgi-server4"
   command -v nginx >/dev/null || need="$need nginx-light"
   [ -x $PGBIN/postgres ] || need="$need postgresql"
+  command -v sqlite3 >/dev/null || need="$need sqlite3"
   if [ -n "$need" ]; then
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
   fi
@@ -37,4 +38,7 @@ start_db() {
 load_schema() {
   psql -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname='mvcshop'" | grep -q 1 || createdb mvcshop
   psql -q -d mvcshop -v ON_ERROR_STOP=1 -f "$ROOT/003_MvcShopModels/Schema/LorviZa.sql" >/dev/null
+  # The Membership accounts (UsersManage) live in SQLite under the web root's App_Data.
+  mkdir -p "$ROOT/004_MvcShopMVC/src/App_Data"
+  sqlite3 "$ROOT/004_MvcShopMVC/src/App_Data/membership.db" < "$ROOT/004_MvcShopMVC/Schema/Membership.sql"
 }

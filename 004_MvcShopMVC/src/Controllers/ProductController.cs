@@ -242,7 +242,7 @@ namespace MvcShop.MVC.Controllers
                return RedirectToAction<ErrorController>(c => c.HttpError404("很抱搛文件不存在~！"));
            }
            string sysurl = AppDomain.CurrentDomain.BaseDirectory;
-           string filename = Path.GetFullPath(Server.MapPath(Path.Combine(sysurl, pic)));
+           string filename = Path.GetFullPath(Path.Combine(sysurl, pic));
            if (!IsUnderFolder(filename, sysurl))
            {
                return RedirectToAction<ErrorController>(c => c.HttpError404("很抱搛文件不存在~！"));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
@@ -11,6 +12,7 @@ using MvcShop.Models.Repositories;
 using MvcShop.Models.ViewDataModels;
 using MvcShop.MVC.Areas.Users.Controllers;
 using MvcShop.MVC.Controllers;
+using MvcShop.MVC.HtmlHelpers;
 
 namespace MvcShop.MVC.Tests.Controllers
 {
@@ -132,6 +134,22 @@ namespace MvcShop.MVC.Tests.Controllers
         }
 
         [TestMethod]
+        public void ProductLinksFollowTheProductRoute()
+        {
+            Assert.AreEqual("/Product/Get-4-1.htm", Controller<ProductController>().Url.ToProduct(4, 1));
+        }
+
+        [TestMethod]
+        public void BigImageIsServedFromTheSiteFolderOnly()
+        {
+            var product = Controller<ProductController>();
+            var image = (FilePathResult)product.ShowBigImg("uploads/" + Tag + ".png");
+            Assert.AreEqual(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "uploads/" + Tag + ".png"), image.FileName);
+            Assert.AreEqual("image/png", image.ContentType);
+            Assert.AreEqual("HttpError404", ((RedirectToRouteResult)product.ShowBigImg("../" + Tag + ".png")).RouteValues["action"]);
+        }
+
+        [TestMethod]
         public void ProductPagesAskedAtTheSameTimeAllAnswer()
         {
             var product = NewProduct(1, Tag + "并发", 10, 1);
@@ -170,7 +188,7 @@ namespace MvcShop.MVC.Tests.Controllers
             Assert.AreEqual(second.ProductId, left.Products.Single().ProductId);
             Assert.AreEqual(2.5m, left.MaxCount);
             cart.DelAllCart();
-            Assert.IsNull(((ViewResult)cart.ShoppingCart()).ViewData.Model);
+            Assert.IsNull(cart.Session["ShoppingCart"]);
         }
 
         [TestMethod]

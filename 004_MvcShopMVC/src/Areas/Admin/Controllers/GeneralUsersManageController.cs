@@ -72,7 +72,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         public ActionResult FindUser(string userName,string email) 
         {
             ICriteria criterion=null;
-            if (!string.IsNullOrEmpty(userName) && !string.IsNullOrEmpty(email))
+            if (!string.IsNullOrEmpty(userName) || !string.IsNullOrEmpty(email))
             {
                 if(!string.IsNullOrEmpty(userName)) criterion= new EqualCriteria("UserName", userName);
                 if(!string.IsNullOrEmpty(email)) criterion = new EqualCriteria("Email", email);
@@ -81,18 +81,18 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 return RedirectToAction("Index");
             }
 
-            User user = _userRepository.Find(criterion).First();
+            User user = _userRepository.Find(criterion).FirstOrDefault();
 
-            return View();
+            return View(user);
         }
         public ActionResult Details(int id)
         {
-            var userInfo = _userInfoRepository.Find(id);
+            var userInfo = _userInfoRepository.Find(new EqualCriteria("UserId", id)).FirstOrDefault();
             return View(userInfo);
         }
         public ActionResult Delete(int id)
         {
-            var userInfo = _userInfoRepository.Find(id);
+            var userInfo = _userInfoRepository.Find(new EqualCriteria("UserId", id)).FirstOrDefault();
             if (userInfo != null)
             {
                 _userInfoRepository.Del(userInfo);

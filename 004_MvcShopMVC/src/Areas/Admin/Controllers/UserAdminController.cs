@@ -520,7 +520,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
 
         public ActionResult UserInfoDetails(int id)
         {
-            var userInfo = _userInfoRepository.Find(id);
+            var userInfo = _userInfoRepository.Find(new EqualCriteria("UserId", id)).FirstOrDefault();
             return View(userInfo);
         }
         #endregion

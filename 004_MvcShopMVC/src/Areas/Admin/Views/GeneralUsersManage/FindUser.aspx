@@ -7,6 +7,6 @@
         <tr><td><%= Model.UserId %></td><td><%: Model.UserName %></td><td><%: Model.Email %></td><td><%= Model.LastLoginTime %></td>
             <td><%= Html.ActionLink("详细", "Details", new { id = Model.UserId }) %> <%= Html.ActionLink("删除", "Delete", new { id = Model.UserId }) %></td></tr>
     </table>
-    <% } %>
+    <% } else { %><p>没有找到该会员。</p><% } %>
     <p><%= Html.ActionLink("返回", "Index") %></p>
 </asp:Content>

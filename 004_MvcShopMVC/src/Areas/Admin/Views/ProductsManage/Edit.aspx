@@ -40,7 +40,7 @@
     <form action="<%= Url.Action("AddProductImages", new { id }) %>" method="post" enctype="multipart/form-data" target="upload">
         <input type="file" name="image1" /> <input type="file" name="image2" /> <input type="file" name="image3" /> <input type="submit" value="上传" />
     </form>
-    <iframe name="upload" onload="showImages()" style="height:2em;border:0"></iframe>
+    <iframe name="upload" style="height:2em;border:0"></iframe>
     <h3>商品特性</h3>
     <div id="ppc"></div>
     <p><select id="PropertyId"><% foreach (var pp in d.Product_properties) { %><option value="<%= pp.Product_propertyId %>"><%= Html.Encode(pp.PropertyName) %></option><% } %></select>
@@ -65,7 +65,7 @@
             var body = new URLSearchParams({ ProductId: "<%= id %>", PropertyId: document.getElementById("PropertyId").value, PropertyContent: document.getElementById("PropertyContent").value });
             fetch("<%= Url.Action("AddPPC") %>", { method: "POST", body: body }).then(function (r) { return r.json(); }).then(function (r) { alert(r.msg); ppc(); });
         }
-        showImages(); ppc();
+        document.querySelector("iframe[name=upload]").onload = showImages; showImages(); ppc();
     </script>
     <% } %>
 </asp:Content>

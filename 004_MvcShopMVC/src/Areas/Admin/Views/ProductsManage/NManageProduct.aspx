@@ -8,7 +8,7 @@
             <th data-s="SellPrice">优惠价</th><th data-s="Stock">库存</th><th data-s="SellAmount">销量</th><th data-s="ShelvesTime">上架时间</th><th></th></tr></thead>
         <tbody></tbody>
     </table>
-    <p><button onclick="load(page - 1)">上一页</button> 第 <span id="pages"></span> 页 <button onclick="load(page + 1)">下一页</button></p>
+    <p><button onclick="load(page - 1)">上一页</button> <span id="pages"></span> <button onclick="load(page + 1)">下一页</button></p>
     <script type="text/javascript">
         var page = 1, rp = 20, sortname = "ProductId", sortorder = "desc", total = 0;
         function esc(s) { return String(s == null ? "" : s).replace(/&/g, "&amp;").replace(/</g, "&lt;"); }
@@ -21,7 +21,7 @@
                     return "<tr><td><input type='checkbox' value='" + r.id + "' /></td><td>" + r.cell.map(esc).join("</td><td>") +
                         "</td><td><a href='<%= Url.Action("Edit") %>?id=" + r.id + "'>编辑</a> <a href='<%= Url.Action("Details") %>?id=" + r.id + "'>详细</a></td></tr>";
                 }).join("");
-                document.getElementById("pages").innerHTML = page + " / " + Math.max(1, Math.ceil(total / rp)) + "（共 " + total + " 个商品）";
+                document.getElementById("pages").innerHTML = "第 " + page + " / " + Math.max(1, Math.ceil(total / rp)) + " 页（共 " + total + " 个商品）";
             });
         }
         function del() {
