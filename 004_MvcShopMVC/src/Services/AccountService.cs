@@ -46,12 +46,12 @@ namespace MvcShop.MVC.Services
         public static bool isAllowed(Role role, ControllerAction controllerAction)
         {
             IEnumerable<ControllerActionRole> cacheControllerActionRoles;
-            var cacheKey = role.RoleId + "_ControllerActionRole";
+            var cacheKey = "ControllerActionRoles";
             if (!MsCache.TryGet(cacheKey, out cacheControllerActionRoles))
             {
                 try
                 {
-                    cacheControllerActionRoles = Service.ControllerActionRoles.Where(c => c.RoleId == role.RoleId).Select(c => c).ToList();
+                    cacheControllerActionRoles = Service.ControllerActionRoles.ToList();
                     var absoluteTime = DateTime.Now.AddMinutes(30);
                     MsCache.Set(cacheKey, cacheControllerActionRoles, absoluteTime);
                 }
@@ -80,7 +80,7 @@ namespace MvcShop.MVC.Services
             {
                 return true;
             }
-            var finalControllerActionRole = controllerActionRole.Find(c => c.RoleId == role.RoleId);
+            var finalControllerActionRole = role == null ? null : controllerActionRole.Find(c => c.RoleId == role.RoleId);
             if (finalControllerActionRole == null)
             {
                 return false;

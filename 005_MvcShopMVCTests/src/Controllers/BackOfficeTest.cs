@@ -30,7 +30,7 @@ namespace MvcShop.MVC.Tests.Controllers
         private static readonly string Tag = "bo" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
         /// <summary>A POST of the given body to the site (a SiteRequest otherwise).</summary>
-        private class PostRequest : SiteRequest
+        internal class PostRequest : SiteRequest
         {
             private readonly byte[] _body;
 
