@@ -37,16 +37,4 @@
         <h3>热卖商品</h3>
         <% Html.RenderAction("ListHotSell", new { id = pro.CategoryId }); %>
     </div>
-<script type="text/javascript">
-    function addCart(url) {
-        var x = new XMLHttpRequest();
-        x.open("GET", url);
-        x.onload = function () {
-            var r = JSON.parse(x.responseText);
-            document.getElementById("cartInfo").innerHTML = "已放入购物车" + (r.CartSum ? "，共 " + r.CartSum + " 种商品" : "") + "，总价 " + r.MaxCount + " 元。";
-        };
-        x.send();
-        return false;
-    }
-</script>
 </asp:Content>

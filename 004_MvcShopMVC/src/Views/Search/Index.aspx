@@ -45,18 +45,6 @@
     <% } %></p>
     </div>
 <script type="text/javascript">
-    function getJson(url, done) {
-        var x = new XMLHttpRequest();
-        x.open("GET", url);
-        x.onload = function () { done(JSON.parse(x.responseText)); };
-        x.send();
-    }
-    function addCart(url) {
-        getJson(url, function (r) {
-            document.getElementById("cartInfo").innerHTML = "已放入购物车" + (r.CartSum ? "，共 " + r.CartSum + " 种商品" : "") + "，总价 " + r.MaxCount + " 元。";
-        });
-        return false;
-    }
     getJson("<%= Url.Action("GetDefaultCategory", "Search") %>", function (r) {
         for (var i = 0; r.Categories && i < r.Categories.length; i++) {
             var li = document.createElement("li"), a = document.createElement("a");
