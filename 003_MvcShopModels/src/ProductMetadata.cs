@@ -31,10 +31,10 @@ namespace MvcShop.Models
         [DisplayName("类别")]
         public int CategoryId { get; set; }
         /// <summary>
-        /// Only 1 to 4 pass, so PositionType value 5 is rejected here.
+        /// The PositionType placements 1 to 5 pass.
         /// </summary>
         [Required]
-        [Range(1,4, ErrorMessage="显示位置不正确.")]
+        [Range(1,5, ErrorMessage="显示位置不正确.")]
         [DisplayName("显示位置")]
         public int Position { get; set; }
         [Required(ErrorMessage = "关键字不能为空。")]

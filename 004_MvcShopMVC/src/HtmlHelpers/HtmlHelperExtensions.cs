@@ -79,7 +79,7 @@ namespace MvcShop.MVC.HtmlHelpers
                     }
                 }
 
-                temp += " 未审核";
+                if (!active) temp += " 未审核";
             }
             else
             {

@@ -229,6 +229,13 @@ namespace MvcShop.MVC.Tests.Controllers
         }
 
         [TestMethod]
+        public void OrderStatusSaysUnreviewedOnlyBeforeTheAudit()
+        {
+            Assert.AreEqual("未支付 未审核", HtmlHelperExtensions.OrdersStatus(null, false, false, false, false));
+            Assert.AreEqual("已支付 已发货", HtmlHelperExtensions.OrdersStatus(null, false, true, true, true));
+        }
+
+        [TestMethod]
         public void DeliveryMethodIsAddedEditedAndDeleted()
         {
             Admin<OrdersManageController>().AddDeliver(new Deliver { DeliverName = Tag, DeliverMoney = 5 });
@@ -251,13 +258,17 @@ namespace MvcShop.MVC.Tests.Controllers
         [TestMethod]
         public void ProductFormBindsThroughMvcValidation()
         {
-            var form = new NameValueCollection { { "Product.ProductName", Tag }, { "Product.CategoryId", "1" }, { "Product.Position", "5" }, { "Product.KeyWord", "k" },
-                { "Product.SeoDescription", "s" }, { "Product.MarkePrice", "2" }, { "Product.SellPrice", "1" }, { "Product.Stock", "1" }, { "Product.Description", "d" } };
-            var binding = new ModelBindingContext { ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(Product)), ModelName = "product",
-                ValueProvider = new NameValueCollectionValueProvider(form, CultureInfo.InvariantCulture) };
-            var product = (Product)new DefaultModelBinder().BindModel(Admin<ProductsManageController>().ControllerContext, binding);
-            Assert.AreEqual("k", product.KeyWord);
-            CollectionAssert.AreEqual(new[] { "product.Position" }, binding.ModelState.Where(s => s.Value.Errors.Any()).Select(s => s.Key).ToList());
+            // Every PositionType placement (最新上架 = 5 too) passes; 0 is no placement.
+            foreach (var position in new[] { "5", "0" })
+            {
+                var form = new NameValueCollection { { "Product.ProductName", Tag }, { "Product.CategoryId", "1" }, { "Product.Position", position }, { "Product.KeyWord", "k" },
+                    { "Product.SeoDescription", "s" }, { "Product.MarkePrice", "2" }, { "Product.SellPrice", "1" }, { "Product.Stock", "1" }, { "Product.Description", "d" } };
+                var binding = new ModelBindingContext { ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(Product)), ModelName = "product",
+                    ValueProvider = new NameValueCollectionValueProvider(form, CultureInfo.InvariantCulture) };
+                var product = (Product)new DefaultModelBinder().BindModel(Admin<ProductsManageController>().ControllerContext, binding);
+                Assert.AreEqual("k", product.KeyWord);
+                CollectionAssert.AreEqual(position == "0" ? new[] { "product.Position" } : new string[0], binding.ModelState.Where(st => st.Value.Errors.Any()).Select(st => st.Key).ToList());
+            }
         }
     }
 }

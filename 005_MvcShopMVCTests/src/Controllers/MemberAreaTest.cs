@@ -184,6 +184,8 @@ namespace MvcShop.MVC.Tests.Controllers
 
             var overage = (Overage)((ViewResult)orders.AccountAmount()).ViewData.Model;
             Assert.AreEqual("90.00", overage.AccountTotal);
+            Assert.AreEqual("54.00", overage.OrdersTotal, "the unpaid orders, without the cancelled one");
+            Assert.AreEqual("36.00", overage.Overages);
         }
 
         [TestMethod]
