@@ -15,7 +15,7 @@ namespace MvcShop.Models.Repositories
         public decimal GetOrdersTotal(string userName)
         {
             var query = from od in EntitySet
-                        where od.UserName == userName && od.IsPayment == false && od.IsInvalid != true
+                        where od.UserName == userName && od.IsPayment == false && (od.IsInvalid ?? false) == false
                         select od.TotalValue;
 
             var totals = query.ToList();
