@@ -17,8 +17,8 @@ namespace MvcShop.MVC.HtmlHelpers {
 
 		#region 广告
 		public static string ToAds(this UrlHelper urlHelper, string mark, int? nums) {
-			if (nums.HasValue) return urlHelper.RouteUrl("ads", new { Controller = "Ads", Action = "ListAd", mark = mark, nums = nums });
-			return urlHelper.RouteUrl("Default", new { Controller = "Ads", Action = "SingleAd", mark = mark });
+			if (nums.HasValue) return urlHelper.RouteUrl("ads", new { Controller = "Ads", Action = "ListAd", id = mark, num = nums });
+			return urlHelper.RouteUrl("Default", new { Controller = "Ads", Action = "SingleAd", id = mark });
 		}
 		#endregion
 
@@ -104,7 +104,7 @@ namespace MvcShop.MVC.HtmlHelpers {
 
 		public static string ToShoppingCart(this UrlHelper urlHelper, int productId, int? qua) {
 			return urlHelper.RouteUrl("Default",
-				new { Controller = "Product", Action = "UpdateSC", id = productId, qua = qua });
+				new { Controller = "Product", Action = "UpdateSC", id = productId, quantity = qua });
 		}
 
 		public static string ToShoppingCart(this UrlHelper urlHelper) {

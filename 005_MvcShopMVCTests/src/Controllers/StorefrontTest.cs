@@ -134,9 +134,13 @@ namespace MvcShop.MVC.Tests.Controllers
         }
 
         [TestMethod]
-        public void ProductLinksFollowTheProductRoute()
+        public void LinksCarryTheValuesThatTheirRoutesAndActionsRead()
         {
-            Assert.AreEqual("/Product/Get-4-1.htm", Controller<ProductController>().Url.ToProduct(4, 1));
+            var url = Controller<ProductController>().Url;
+            Assert.AreEqual("/Product/Get-4-1.htm", url.ToProduct(4, 1));
+            Assert.AreEqual("/Product/UpdateSC/1?quantity=2", url.ToShoppingCart(1, 2));
+            Assert.AreEqual("/Ads/ListAd/101/3", url.ToAds("101", 3));
+            Assert.AreEqual("/Ads/SingleAd/101", url.ToAds("101", null));
         }
 
         [TestMethod]
