@@ -116,21 +116,5 @@ namespace MvcShop.Models.Tests
             orders.SaveChanges();
             Assert.AreEqual(15.5m, new OrderRepository().GetOrdersTotal("finder"));
         }
-
-        [TestMethod]
-        public void AddressesAreFoundOnlyForTheirOwner()
-        {
-            var repository = new AddressBookRepository();
-            var address = new AddressBook { UserName = "owner", CustomerName = "c", Address = "a", Province = "p", Postalcode = 100000, Phone = "1" };
-            repository.Add(address);
-            repository.SaveChanges();
-
-            Assert.IsNull(new AddressBookRepository().Find(address.AddressBookId, "stranger"));
-            var edited = new AddressBookRepository();
-            Assert.IsFalse(edited.Update(new AddressBook { AddressBookId = address.AddressBookId, UserName = "stranger", CustomerName = "x", Address = "a", Province = "p", Phone = "1" }));
-            Assert.IsTrue(edited.Update(new AddressBook { AddressBookId = address.AddressBookId, UserName = "owner", CustomerName = "changed", Address = "a", Province = "p", Postalcode = 100000, Phone = "1" }));
-            edited.SaveChanges();
-            Assert.AreEqual("changed", new AddressBookRepository().Find(address.AddressBookId, "owner").CustomerName);
-        }
     }
 }

@@ -10,7 +10,7 @@ namespace MvcShop.Models.Repositories
         }
 
         /// <summary>
-        /// Sums TotalValue over the user's orders not yet paid; with no such orders the sum is 0.
+        /// Sums TotalValue over the user's orders neither paid nor cancelled; with no such orders the sum is 0.
         /// </summary>
         public decimal GetOrdersTotal(string userName)
         {

@@ -11,11 +11,11 @@ namespace MvcShop.Models.Repositories
         }
 
         /// <summary>
-        /// The latest 20 remarks of RemarkType 1 for the product, newest first.
+        /// At most 20 remarks of RemarkType 1 for the product, in no explicit order.
         /// </summary>
         public IList<Remark> DefaultListRemarks(int productId)
         {
-            var query = EntitySet.Where(c => c.ProductId == productId && c.RemarkType == 1).OrderByDescending(c => c.RemarkId).Take(20);
+            var query = EntitySet.Where(c => c.ProductId == productId && c.RemarkType == 1).Take(20);
             
             return query.ToList();
         }

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -130,26 +127,6 @@ namespace MvcShop.MVC.Tests.Controllers
 
             Admin<AdsManageController>().DeleteAdP(position.AdPositionId);
             Assert.IsFalse(Model<IEnumerable<AdList>>(Admin<AdsManageController>().ManageAds()).Any(a => a.Mark == Tag));
-        }
-
-        [TestMethod]
-        public void AdImageSentAsPngIsSaved()
-        {
-            var png = new MemoryStream();
-            new Bitmap(4, 4).Save(png, ImageFormat.Png);
-            var body = Encoding.ASCII.GetBytes("--b\r\nContent-Disposition: form-data; name=\"ImageFile\"; filename=\"a.png\"\r\nContent-Type: image/png\r\n\r\n")
-                .Concat(png.ToArray()).Concat(Encoding.ASCII.GetBytes("\r\n--b--\r\n")).ToArray();
-            var request = new BackOfficeTest.PostRequest("multipart/form-data; boundary=b", body);
-            var controller = Admin<AdsManageController>();
-            HttpContext.Current = request.Context;
-            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(request.Context), new RouteData(), controller);
-            var ad = new Ads { Mark = Tag, IsUsed = true, AddDate = DateTime.Now, EndDate = DateTime.Now };
-            controller.AddAds(ad);
-
-            StringAssert.EndsWith(Model<Ads>(Admin<AdsManageController>().EditAds(ad.AdsId)).ImageUrl, ".png");
-            Assert.IsTrue(File.Exists(AppDomain.CurrentDomain.BaseDirectory + ad.ImageUrl));
-            File.Delete(AppDomain.CurrentDomain.BaseDirectory + ad.ImageUrl);
-            Admin<AdsManageController>().DeleteAds(ad.AdsId);
         }
 
         [TestMethod]

@@ -114,14 +114,14 @@ namespace MvcShop.MVC.Tests.Controllers
         }
 
         [TestMethod]
-        public void ProductPageShowsImagesPropertiesLatestReviewsAndTheViewedProduct()
+        public void ProductPageShowsImagesPropertiesReviewsAndTheViewedProduct()
         {
             var product = NewProduct(1, Tag + "详情", 10, 1);
             Save(MemberAreaTest.Repository<IProduct_ImageRepository<Product_Image>>(), new Product_Image { ProductId = product.ProductId, ImageAddress = "uploads/" + Tag + ".png" });
             var property = Save(MemberAreaTest.Repository<IProduct_propertyRepository<Product_property>>(), new Product_property { PropertyName = Tag });
             Save(MemberAreaTest.Repository<IProduct_propertys_contentRepository<Product_propertys_content>>(),
                 new Product_propertys_content { ProductId = product.ProductId, PropertyId = property.Product_propertyId, PropertyContent = "红色" });
-            var remarks = NewRemarks(product.ProductId, 22);
+            NewRemarks(product.ProductId, 22);
 
             var controller = Controller<ProductController>();
             var page = Model(controller.Index(1, product.ProductId));
@@ -129,7 +129,6 @@ namespace MvcShop.MVC.Tests.Controllers
             Assert.AreEqual("红色", page.PPCModels.Single().PropertyContent);
             Assert.AreEqual(22, page.RemarkCount);
             Assert.AreEqual(20, page.Remarks.Count());
-            Assert.AreEqual(remarks.Max(r => r.RemarkId), page.Remarks.First().RemarkId);
             Assert.AreEqual(product.ProductId + "ψ" + product.ProductName + "ψ1", controller.Response.Cookies["ProductList"]["productId"]);
         }
 

@@ -64,7 +64,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 }
 
                 string type = Request.Files[0].ContentType;
-                if (type == "image/bmp" || type == "image/gif" || type == "image/pjpeg" || type == "image/jpeg" || type == "image/png")
+                if (type == "image/bmp" || type == "image/gif" || type == "image/pjpeg" || type == "image/jpeg")
                 {
                     string fileExtension = Path.GetExtension(Request.Files[0].FileName);
                     string fileName = Guid.NewGuid().ToString();
@@ -113,7 +113,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 }
 
                 string type = Request.Files[0].ContentType;
-                if (type == "image/bmp" || type == "image/gif" || type == "image/pjpeg" || type == "image/jpeg" || type == "image/png")
+                if (type == "image/bmp" || type == "image/gif" || type == "image/pjpeg" || type == "image/jpeg")
                 {
                     string fileExtension = Path.GetExtension(Request.Files[0].FileName);
                     string fileName = Guid.NewGuid().ToString();
