@@ -177,6 +177,14 @@ namespace MvcShop.MVC.Tests.Controllers
             Assert.AreEqual(0, Repository<IUserInfoRepository<UserInfo>>().Count(new EqualCriteria("Name", Tag)));
         }
 
+        [TestMethod]
+        public void UserAdminFindsAUserByMailAloneAndSaysWhenNobodyMatches()
+        {
+            var user = Member(NewMember());
+            Assert.AreEqual(user.UserId, Model<User>(Admin<UserAdminController>().FindUser(null, user.Email)).UserId);
+            Assert.IsNull(Model<User>(Admin<UserAdminController>().FindUser(Tag + "无人", null)));
+        }
+
         /// <summary>A role named name that is granted the action Run of the catalogued controller name; its id.</summary>
         private static int GrantedRole(string name)
         {

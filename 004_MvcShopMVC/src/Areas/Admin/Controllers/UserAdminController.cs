@@ -57,7 +57,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         public ActionResult FindUser(string userName, string email)
         {
             ICriteria cr = null;
-            if (!string.IsNullOrEmpty(userName) && !string.IsNullOrEmpty(email))
+            if (!string.IsNullOrEmpty(userName) || !string.IsNullOrEmpty(email))
             {
                 if (!string.IsNullOrEmpty(userName))
                     cr = new EqualCriteria("UserName", userName);
@@ -68,8 +68,8 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             {
                 return RedirectToAction("Index");
             }
-            var user = _userRepository.Find(cr).First();
-            return View();
+            var user = _userRepository.Find(cr).FirstOrDefault();
+            return View(user);
         }
         #endregion
 

@@ -1,13 +1,16 @@
 <%@ Control Language="C#" Inherits="System.Web.Mvc.ViewUserControl" %>
 <%-- Grid for the JSON actions that take page, rp, sortname, sortorder, query, qtype and answer {total, page, rows}.
-     ViewData: url (JSON action), cols ("Field:Header,..."), sort (first sort field), edit (link per row, ?id= added), del (delete link, ids added as CSV). --%>
-<% var cols = ((string)ViewData["cols"]).Split(',').Select(c => c.Split(':')).ToList(); %>
+     ViewData: url (JSON action), cols ("Field:Header,..."), search (the columns that the action searches, as cols; default cols), nosort (fields that the action
+     cannot sort by, CSV), sort (first sort field), edit (link per row, ?id= added), del (delete link, ids added as CSV). --%>
+<% var cols = ((string)ViewData["cols"]).Split(',').Select(c => c.Split(':')).ToList();
+   var search = ((string)(ViewData["search"] ?? ViewData["cols"])).Split(',').Select(c => c.Split(':'));
+   var nosort = ((string)ViewData["nosort"] ?? "").Split(','); %>
 <form action="#" onsubmit="return grid.load(1);">
-    <select id="qtype"><% foreach (var c in cols) { %><option value="<%: c[0] %>"><%: c[1] %></option><% } %></select>
+    <select id="qtype"><% foreach (var c in search) { %><option value="<%: c[0] %>"><%: c[1] %></option><% } %></select>
     <input id="query" /> <input type="submit" value="查询" />
 </form>
 <table border="1">
-    <thead><tr><th></th><% foreach (var c in cols) { %><th><a href="#" onclick="return grid.sort('<%: c[0] %>');"><%: c[1] %></a></th><% } %><th></th></tr></thead>
+    <thead><tr><th></th><% foreach (var c in cols) { %><th><% if (nosort.Contains(c[0])) { %><%: c[1] %><% } else { %><a href="#" onclick="return grid.sort('<%: c[0] %>');"><%: c[1] %></a><% } %></th><% } %><th></th></tr></thead>
     <tbody id="rows"></tbody>
 </table>
 <p>

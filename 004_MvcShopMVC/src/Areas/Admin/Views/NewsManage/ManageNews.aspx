@@ -3,9 +3,9 @@
     <h2>新闻管理</h2>
     <p><%= Html.ActionLink("添加新闻", "AddNews") %> | <%= Html.ActionLink("表格管理", "NManageNews") %></p>
     <table border="1">
-        <tr><th>编号</th><th>标题</th><th>标题醒目</th><th>发布时间</th><th></th></tr>
+        <tr><th>编号</th><th>标题</th><th>发布时间</th><th></th></tr>
         <% foreach (var n in Model.NewsList) { %>
-        <tr><td><%= n.NewsId %></td><td><%: n.Title %></td><td><%= n.HighLight == true ? "是" : "否" %></td><td><%= n.DateTime %></td>
+        <tr><td><%= n.NewsId %></td><td><%: n.Title %></td><td><%= n.DateTime %></td>
             <td><%= Html.ActionLink("编辑", "Edit", new { id = n.NewsId }) %> <%= Html.ActionLink("删除", "Delete", new { id = n.NewsId }) %></td></tr>
         <% } %>
     </table>

@@ -3,6 +3,6 @@
     <h2>查找用户</h2>
     <% if (Model != null) { %>
     <p><%= Model.UserId %> <%: Model.UserName %> <%: Model.Email %> <%= Html.ActionLink("用户资料", "UserInfoDetails", new { id = Model.UserId }) %></p>
-    <% } %>
+    <% } else { %><p>没有找到该用户。</p><% } %>
     <p><%= Html.ActionLink("返回", "Index") %></p>
 </asp:Content>
