@@ -67,10 +67,6 @@ namespace MvcShop.Models
         [DisplayName("制造商")]
         [StringLength(50, ErrorMessage="制造商不能超过50个字节")]
         public string Manufacturer { get; set; }
-        /// <summary>
-        /// Weight is marked as currency, so it is formatted like money.
-        /// </summary>
-        [DataType(DataType.Currency)]
         [DisplayName("商品重量")]
         public decimal Weight { get; set; }
         /// <summary>

@@ -1,8 +1,14 @@
 using System;
+using System.Text;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.SessionState;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using MvcShop.Extensions;
+using MvcShop.Extensions.Encryption;
+using MvcShop.MVC.Controllers;
 using MvcShop.MVC.Filters;
+using MvcShop.MVC.Tests.Controllers;
 
 namespace MvcShop.MVC.Tests
 {
@@ -42,6 +48,48 @@ namespace MvcShop.MVC.Tests
             request.End();
             StringAssert.Contains(request.Headers["Cache-Control"], "public, max-age=1800");
             Assert.IsFalse(string.IsNullOrEmpty(request.Headers["ETag"]));
+        }
+
+        [TestMethod]
+        public void ShopCacheAnswersNotModifiedOnlyWithinItsDuration()
+        {
+            var fresh = ShopCache(DateTime.UtcNow.AddMinutes(-10));
+            Assert.AreEqual(304, fresh.HttpContext.Response.StatusCode);
+            Assert.IsInstanceOfType(fresh.Result, typeof(EmptyResult), "the action does not run");
+
+            var stale = ShopCache(DateTime.UtcNow.AddHours(-1).AddSeconds(-30));
+            Assert.AreEqual(200, stale.HttpContext.Response.StatusCode);
+            Assert.IsNull(stale.Result);
+        }
+
+        private static ActionExecutingContext ShopCache(DateTime modifiedSince)
+        {
+            var request = new SiteRequest("Home/Index", "", "If-Modified-Since", modifiedSince.ToString("r"));
+            var context = new ActionExecutingContext { HttpContext = new HttpContextWrapper(request.Context) };
+            new ShopCacheAttribute().OnActionExecuting(context);
+            return context;
+        }
+
+        [TestMethod]
+        public void AntiForgeryTakesAFormTokenOnlyInTheSessionThatGotIt()
+        {
+            var account = MemberAreaTest.Controller<LoinAccountController>(null);
+            account.Register();
+            var token = (string)account.ViewData["value"];
+            Post(token, SessionStateUtility.GetHttpSessionStateFromContext(HttpContext.Current));
+
+            MemberAreaTest.Controller<LoinAccountController>(null);
+            Assert.ThrowsException<HttpAntiForgeryException>(() => Post(token, SessionStateUtility.GetHttpSessionStateFromContext(HttpContext.Current)));
+        }
+
+        /// <summary>Runs the register form's AntiForgeryFilter on a post of the token in the given session.</summary>
+        private static void Post(string token, IHttpSessionState session)
+        {
+            var post = new BackOfficeTest.PostRequest("application/x-www-form-urlencoded",
+                Encoding.ASCII.GetBytes(AntiForgeryToken.TicksName + "=" + HttpUtility.UrlEncode(token)));
+            SessionStateUtility.AddHttpSessionStateToContext(post.Context, session);
+            HttpContext.Current = post.Context;
+            new AntiForgeryFilter(AntiForgeryFilterStandard.Register).OnActionExecuting(new ActionExecutingContext { HttpContext = new HttpContextWrapper(post.Context) });
         }
 
         private static CompressAttribute_Accessor Compress()

@@ -63,6 +63,7 @@ namespace MvcShop.Models.Tests
             var last = repository.FindQueryable(inCategory, 3, 2, new Order(OrderType.ascending, "ProductName"));
             CollectionAssert.AreEqual(new[] { "page5" }, last.Select(p => p.ProductName).ToArray());
             Assert.AreEqual(5, repository.Count(inCategory));
+            Assert.AreEqual("page2", repository.Find(inCategory.And(new EqualCriteria("SellPrice", 20m))).Single().ProductName, "a decimal compared as a number");
             Assert.AreEqual(2, repository.Count(new LikeCriteria("ProductName", "page").And(new BetweenCriteria("SellPrice", "15", "30"))));
         }
     }

@@ -70,6 +70,7 @@ namespace MvcShop.Models.Tests
             var cars = service.GetCAR(new EqualCriteria("ControlerName", "Cars"), 1, 10, new Order("Name"), role.RoleId).ToList();
             Assert.IsTrue(cars.Single(c => c.Name == "Index").IsAllowed);
             Assert.IsFalse(cars.Single(c => c.Name == "Edit").IsAllowed);
+            Assert.AreEqual("Edit", service.GetCAR(new EqualCriteria("ControlerName", "Cars"), 2, 1, new Order(OrderType.Desc, "Name"), role.RoleId).Single().Name, "page 2 of one, by name descending");
             Assert.AreEqual(user.UserId, service.GetUserInfoByName("roled").UserId);
             Assert.IsFalse(service.ChangePassword("roled", "wrong", "new"));
             Assert.IsTrue(service.ChangePassword("roled", "old", "new"));
@@ -171,11 +172,12 @@ namespace MvcShop.Models.Tests
             Assert.AreEqual("second", help.HelperName);
             Assert.AreEqual("paying", help.CategoryName);
 
-            new KeyWordService().SetKeyWordTimes("shoes");
-            new KeyWordService().SetKeyWordTimes("shoes");
-            new KeyWordService().SetKeyWordTimes("shirt");
-            CollectionAssert.AreEqual(new[] { "shoes", "shirt" }, new KeyWordService().GetDefaultHotKeyWord().ToArray());
-            CollectionAssert.AreEqual(new[] { "shoes" }, new KeyWordService().FindLikeKeyWords("sho").ToArray());
+            var keyWords = new KeyWordService();
+            keyWords.SetKeyWordTimes("shoes");
+            keyWords.SetKeyWordTimes("shoes");
+            keyWords.SetKeyWordTimes("shirt");
+            CollectionAssert.AreEqual(new[] { "shoes", "shirt" }, keyWords.GetDefaultHotKeyWord().ToArray());
+            CollectionAssert.AreEqual(new[] { "shoes" }, keyWords.FindLikeKeyWords("sho").ToArray());
         }
 
         [TestMethod]

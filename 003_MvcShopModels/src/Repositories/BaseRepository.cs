@@ -9,6 +9,8 @@ namespace MvcShop.Models.Repositories
     {
         //此处定义共有数据上下文使得AttributesRepository、CategoryRepository公共使用一个上下文环境
         //通过这种方式能够使得在组合保存多个数据模型下数据上下文一致，不会出现在不同上下文提交保存的更新错误
+        //每个线程各有一个：同时处理的请求不会互相覆盖
+        [ThreadStatic]
         public static LorviZaEntities1 sse;
         //数据库连接
         public static System.Data.EntityClient.EntityConnection conn;

@@ -22,6 +22,12 @@ namespace MvcShop.Models.Repositories
         {
             this.field = field;
             this.value = value;
+            // decimal, long, float and dates go in as a parameter of their own type.
+            if (value is decimal || value is long || value is float || value is DateTime)
+            {
+                this.CriteriaType = CriteriaType.Parameter;
+                parameters.Add(new CriteriaParameter(ParameterNameFormat(field), value, field));
+            }
         }
         #endregion
 
@@ -33,9 +39,11 @@ namespace MvcShop.Models.Repositories
         {
             get
             {
-                // Only int, double and bool are written without quotes. Any other type, decimal
-                // included, is quoted, and its single quotes are doubled. A null value throws
-                // here.
+                // int, double and bool are written without quotes; decimal, long, float and dates
+                // name their parameter. Any other type is quoted, and its single quotes are
+                // doubled. A null value throws here.
+                if (CriteriaType == CriteriaType.Parameter)
+                    return string.Format("{2}{0}={3}{1}", field, parameters[0].Name, FieldPrefix, NamePrefix);
                 if (value.GetType() == typeof(int) || value.GetType() == typeof(double) || value.GetType() == typeof(bool))
                     return string.Format("{2}{0}={1}", field, value, FieldPrefix);
                 else

@@ -115,19 +115,18 @@ namespace MvcShop.Models.Services
                     Extensions.Encryption.SymmetricMethod sm = new Extensions.Encryption.SymmetricMethod();
 
                     // The order must belong to the same user, so one user's balance cannot pay
-                    // another user's bill.
+                    // another user's bill; an order already paid is not paid again.
                     Orders order = (from od in dataContext.Orderses
                                     where od.UserName == userName && od.BillNo == billNo
                                     select od).FirstOrDefault();
 
-                    if (order != null)
+                    if (order != null && order.IsPayment != true)
                     {
                         value = Convert.ToDecimal(sm.Decrypto(ua.Amount));
                         decimal remainder = value - order.TotalValue;
-                        // Only a strictly positive remainder pays the order. A balance of 100
-                        // cannot pay an order of 100, because the remainder is 0. In that case
-                        // nothing is saved and no commit happens.
-                        if (remainder > 0)
+                        // A remainder of 0 or more pays the order: a balance of 100 pays an order
+                        // of 100. Otherwise nothing is saved and no commit happens.
+                        if (remainder >= 0)
                         {
                             ua.Amount = sm.Encrypto(remainder.ToString());
                             order.IsPayment = true;

@@ -40,7 +40,7 @@ namespace MvcShop.Models.Services
 	        return ip;
         }
 
-        /*返回本机IP地址：将本机所有适配器的IP地址依次拼接返回*/
+        /*返回本机IP地址：将本机所有适配器的IP地址以逗号分隔依次拼接返回*/
         private static string GetLocalhostIPAddress()
         {
             string HostName = Dns.GetHostName(); //得到主机名
@@ -49,7 +49,7 @@ namespace MvcShop.Models.Services
             string ipAddress = String.Empty;
             for (int i = 0; i < ipArray.Length; i++)
             {
-                ipAddress += ipArray[i].ToString();
+                ipAddress += (i == 0 ? "" : ",") + ipArray[i].ToString();
             }
             return ipAddress;   
         }

@@ -9,12 +9,9 @@ namespace MvcShop.Models.Services
     {
         public void Add(SearchKeyWord sKeyWord)
         {
-            // The using block disposes dataContext when it ends.
-            using (this.dataContext)
-            {
-                dataContext.AddToSearchKeyWords(sKeyWord);
-                dataContext.SaveChanges();
-            }
+            // dataContext stays open for the instance's later calls.
+            dataContext.AddToSearchKeyWords(sKeyWord);
+            dataContext.SaveChanges();
         }
         /// <summary>
         /// Counts one search. An existing keyword gets its count raised by 1, a new one is stored
@@ -23,22 +20,19 @@ namespace MvcShop.Models.Services
         public void SetKeyWordTimes(string keyWord)
         {
             SearchKeyWord keyWordEntiry;
-            using (this.dataContext)
+            keyWordEntiry = dataContext.SearchKeyWords.FirstOrDefault(c => c.KeyWord == keyWord);
+            //如果关键词已经存在了
+            if (keyWordEntiry != null)
             {
-                keyWordEntiry = dataContext.SearchKeyWords.FirstOrDefault(c => c.KeyWord == keyWord);
-                //如果关键词已经存在了
-                if (keyWordEntiry != null)
-                {
-                    //则将此关键词的搜索次数增加1
-                    keyWordEntiry.SearchTimes += 1;
-                    dataContext.SaveChanges();
-                }
-                //反之则生成新的关键品并给添加到数据库里。
-                else
-                {
-                    keyWordEntiry = new SearchKeyWord() { KeyWord = keyWord, SearchTimes = 1 };
-                    this.Add(keyWordEntiry);
-                }
+                //则将此关键词的搜索次数增加1
+                keyWordEntiry.SearchTimes += 1;
+                dataContext.SaveChanges();
+            }
+            //反之则生成新的关键品并给添加到数据库里。
+            else
+            {
+                keyWordEntiry = new SearchKeyWord() { KeyWord = keyWord, SearchTimes = 1 };
+                this.Add(keyWordEntiry);
             }
         }
         public IEnumerable<string> GetDefaultHotKeyWord()

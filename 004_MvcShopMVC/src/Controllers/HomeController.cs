@@ -187,7 +187,7 @@ namespace MvcShop.MVC.Controllers
                 }
                 catch
                 {
-                    result = false;
+                    return Json(new { msg = "提交失败，请稍后再试。" });
                 }
             }
             var returnResult = result ? "提交成功。谢谢您的参与！" : "请选择调查项。";

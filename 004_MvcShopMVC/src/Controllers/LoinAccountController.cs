@@ -250,14 +250,15 @@ namespace MvcShop.MVC.Controllers
 
         /// <summary>
         /// Returns ModelState.IsValid, so any earlier model error also fails this check.
-        /// Session["RandomText"] must exist, or ToString throws.
+        /// Each captcha text is checked once: it leaves the session here, and a missing one fails.
         /// </summary>
         private bool ValidateImgText(string ValidateText)
         {
             //验证码图片
-            string imgValidateText = base.HttpContext.Session["RandomText"].ToString();
+            string imgValidateText = base.HttpContext.Session["RandomText"] as string;
+            base.HttpContext.Session.Remove("RandomText");
             // When both the posted and stored texts are empty, no error is added.
-            if (!string.IsNullOrEmpty(ValidateText) || !string.IsNullOrEmpty(imgValidateText))
+            if (!string.IsNullOrEmpty(ValidateText) || imgValidateText != "")
             {
                 if (ValidateText == null || ValidateText.ToUpper() != imgValidateText)
                 {

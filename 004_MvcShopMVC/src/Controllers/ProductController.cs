@@ -50,6 +50,7 @@ namespace MvcShop.MVC.Controllers
        {
            //取商品内容
           Product pro = _productRepository.Find(productId);
+          if (pro == null) return RedirectToAction<ErrorController>(c => c.HttpError404("没用此商品的记录。"));
            //取商品图片
           ProductsData.WithProduct(pro);
           Keywords = pro.KeyWord;
@@ -288,9 +289,11 @@ namespace MvcShop.MVC.Controllers
        /// 添加測试产品
        /// </summary>
        /// <returns></returns>
+       [Authorize]
        public ActionResult AddTestPro(int id)
        {
            Product pro = _productRepository.Find(9);
+           if (pro == null) return RedirectToAction<HomeController>(c => c.Index());
 
            for (int i = 1; i < id; i++)
            {
@@ -323,9 +326,11 @@ namespace MvcShop.MVC.Controllers
        /// </summary>
        /// <param name="id"></param>
        /// <returns></returns>
+       [Authorize]
        public ActionResult AddTestRem(int id)
        {
            Remark re = _remarkRepository.Find(3);
+           if (re == null) return RedirectToAction<HomeController>(c => c.Index());
            for (int i = 1; i < id; i++)
            {
                Remark r = new Remark();

@@ -298,9 +298,7 @@ namespace MvcShop.MVC.Controllers
                 }
                 catch (Exception ex)
                 {
-                    // This failure response omits JsonRequestBehavior.AllowGet, so on a GET
-                    // request MVC refuses to serialise it.
-                    return Json(new { Exception = ex.Message });
+                    return Json(new { Exception = ex.Message }, JsonRequestBehavior.AllowGet);
                 }
             }
             return Json(new { Result = "OK", Categories = categories }, JsonRequestBehavior.AllowGet);

@@ -20,6 +20,7 @@ namespace MvcShop.MVC.Controllers
             User user = _userRepository.Find(6);
             return View(user);
         }
+        [Authorize]
         public ActionResult CreateUser()
         {
             var user = new User();
@@ -32,11 +33,15 @@ namespace MvcShop.MVC.Controllers
             // ReSharper disable PossibleMultipleEnumeration
             var errors = DataAnnotationsValidationRunner.GetErrors(user);
             if (errors.Any())
+            {
                 new RulesException(errors).AddModelStateErrors(ModelState, "user");
+                return View("Index", user);
+            }
             _userRepository.Add(user);
             _userRepository.SaveChanges();
             return RedirectToAction("Index");
         }
+        [Authorize]
         public ActionResult DelAllUser()
         {
             int[] userid = new int[] { 2, 3, 4, 5 };

@@ -14,10 +14,10 @@ namespace MvcShop.MVC.Extension
         /// </summary>
         private char getRandomChar()
         {
-            int iRandom = NextRandom(122);
+            int iRandom = NextRandom(123);
             while (iRandom < 48 || (iRandom > 57 && iRandom < 65) || (iRandom > 90 && iRandom < 97))
             {
-                iRandom = NextRandom(122);
+                iRandom = NextRandom(123);
             }
             return (char)iRandom;
         }

@@ -22,6 +22,8 @@ namespace MvcShop.MVC.Filters
         {
             var encryTicks = filterContext.HttpContext.Request.Form[AntiForgeryToken.TicksName];
             string dencryTicks;
+            // A local, since the attribute instance is shared by concurrent requests.
+            long ticks;
             try
             {
                 dencryTicks = aft.DecrypTick(encryTicks);
@@ -38,11 +40,11 @@ namespace MvcShop.MVC.Filters
             {
                 throw new Exception(e.Message);
             }
-            if (!long.TryParse(dencryTicks, out _ticks) || string.IsNullOrEmpty(encryTicks))
+            if (!long.TryParse(dencryTicks, out ticks) || string.IsNullOrEmpty(encryTicks))
             {
                 throw new HttpAntiForgeryException("Bad Anti-Forgery Token");
             }
-            var span = new TimeSpan(aft.generateTicks() - _ticks);
+            var span = new TimeSpan(aft.generateTicks() - ticks);
             if (span.TotalMinutes > _minutes)
             {
                 throw new HttpAntiForgeryException("页面超时~!请刷新页面重试!");

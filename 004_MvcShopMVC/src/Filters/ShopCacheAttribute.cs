@@ -26,11 +26,12 @@ namespace MvcShop.MVC.Filters
 
                 //返回304,让浏览器加载缓存
                 var modifiedSinceHeader = request.Headers["If-Modified-Since"];
-                //判断客户端更换过来的时间
-                if (modifiedSinceHeader != null && TimeSpan.FromTicks(DateTime.Now.Ticks - DateTime.Parse(modifiedSinceHeader).Ticks).Seconds > 0)
+                //判断客户端更换过来的时间：缓存时间之内的返回304，不再执行动作
+                if (modifiedSinceHeader != null && TimeSpan.FromTicks(DateTime.Now.Ticks - DateTime.Parse(modifiedSinceHeader).Ticks) < _cacheDuration)
                 {
                     response.StatusCode = 304;
                     response.StatusDescription = "Not Modified";
+                    filterContext.Result = new EmptyResult();
                 }
                 else
                 {

@@ -110,7 +110,8 @@ namespace MvcShop.MVC.HtmlHelpers
         public static string GetDiscount(this HtmlHelper helper, decimal? max, decimal? mim)
         {
 
-            decimal? difference = mim / max * 100;
+            decimal? difference = max == 0 ? null : mim / max * 100;
+            if (difference == null) return string.Empty;
             int retint = (int)difference.Value;
 
             return retint.ToString();

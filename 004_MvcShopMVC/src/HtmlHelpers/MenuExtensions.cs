@@ -32,10 +32,6 @@ namespace MvcShop.MVC.HtmlHelpers
             return menuHelper.ActionLink(name, actionName, controllerName);
         }
 
-        /// <summary>
-        /// Unlike the matching ShopContent and SysManage overloads, this one passes routeValues
-        /// through.
-        /// </summary>
         public static MenuItem ManageOrders(this MenuHelper menuHelper, string name, string actionName, string controllerName, RouteValueDictionary routeValues)
         {
             return menuHelper.ActionLink(name, actionName, controllerName, routeValues);
@@ -54,13 +50,9 @@ namespace MvcShop.MVC.HtmlHelpers
             return menuHelper.ActionLink(name, actionName, controllerName);
         }
 
-        /// <summary>
-        /// routeValues is accepted but not passed on, so the link is the same as the three-argument
-        /// overload.
-        /// </summary>
         public static MenuItem ShopContent(this MenuHelper menuHelper, string name, string actionName, string controllerName, RouteValueDictionary routeValues)
         {
-            return menuHelper.ActionLink(name, actionName, controllerName);
+            return menuHelper.ActionLink(name, actionName, controllerName, routeValues);
         }
         #endregion
         #region 数据统计
@@ -75,12 +67,9 @@ namespace MvcShop.MVC.HtmlHelpers
             return menuHelper.ActionLink(name, actionName, controllerName);
         }
 
-        /// <summary>
-        /// routeValues is accepted but not passed on here either.
-        /// </summary>
         public static MenuItem SysManage(this MenuHelper menuHelper, string name, string actionName, string controllerName, RouteValueDictionary routeValues)
         {
-            return menuHelper.ActionLink(name, actionName, controllerName);
+            return menuHelper.ActionLink(name, actionName, controllerName, routeValues);
         }
         #endregion
 

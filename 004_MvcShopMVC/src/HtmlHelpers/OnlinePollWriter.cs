@@ -60,7 +60,7 @@ namespace MvcShop.MVC.HtmlHelpers
         /// <returns></returns>
         private string WriteRadioButten(PollOption po)
         {
-            return "{0}{1}".With(_htmlHelper.RadioButton("PollOptionId", po.PollOptionId), po.Options);
+            return "{0}{1}".With(_htmlHelper.RadioButton("PollOptionId", po.PollOptionId), _htmlHelper.Encode(po.Options));
         }
         /// <summary>
         /// 渲染 多选项 表单
@@ -69,7 +69,7 @@ namespace MvcShop.MVC.HtmlHelpers
         /// <returns></returns>
         private string WriteCheckBox(PollOption po)
         {
-            return "<input type=\"checkbox\" name=\"PollOptionId\" value=\"{0}\" />{1}".With(po.PollOptionId, po.Options);
+            return "<input type=\"checkbox\" name=\"PollOptionId\" value=\"{0}\" />{1}".With(po.PollOptionId, _htmlHelper.Encode(po.Options));
         }
     }
 }

@@ -10,7 +10,7 @@ namespace MvcShop.MVC.Services
     {
         private static LorviZaEntities1 Service
         {
-            get { return BaseRepository.sse; }
+            get { return BaseRepository.CreateDataContext(); }
         }
 
         private static IMsCache MsCache

@@ -18,7 +18,7 @@ namespace MvcShop.MVC.Services
 		private readonly string _mark;
 		private readonly IEnumerable<AdPosition> _adPProvider;
 		private readonly IEnumerable<Ads> _adsProvider;
-		private string _type;
+		private string _type = string.Empty;
 		private readonly IMsCache _msCache;
 
 		public AdService(IAdPositionRepository<AdPosition> adPRepository, IAdsRepository<Ads> adsRepository, IMsCache msCache, string mark)

@@ -117,5 +117,21 @@ namespace MvcShop.MVC.Tests.Controllers
             Assert.AreEqual("验证码不正确。", account.ModelState["ValidateText"].Errors.Single().ErrorMessage);
             Assert.IsNull(AuthCookie());
         }
+
+        [TestMethod]
+        public void ACaptchaTextServesOneLogOnAndNoneIsRefused()
+        {
+            var model = new LogOnModel { UserName = MemberAreaTest.NewMember(), Password = "wrong12" };
+            var account = Account();
+            account.LogOn(model, false, "abc123", null);
+            Assert.AreEqual("用户名或密码不正确。", account.ModelState[""].Errors.Single().ErrorMessage);
+            account.ModelState.Clear();
+            account.LogOn(model, false, "abc123", null);
+            Assert.AreEqual("验证码不正确。", account.ModelState["ValidateText"].Errors.Single().ErrorMessage, "the same text again");
+
+            var withoutCaptcha = MemberAreaTest.Controller<LoinAccountController>(null);
+            withoutCaptcha.LogOn(model, false, "", null);
+            Assert.AreEqual("验证码不正确。", withoutCaptcha.ModelState["ValidateText"].Errors.Single().ErrorMessage, "no captcha was shown");
+        }
     }
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Threading;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -19,6 +21,7 @@ using MvcShop.MVC.Areas.Admin.Controllers;
 using MvcShop.MVC.Areas.Users.Controllers;
 using MvcShop.MVC.Controllers;
 using MvcShop.MVC.Filters;
+using MvcShop.MVC.HtmlHelpers;
 using PagedList;
 using static MvcShop.MVC.Tests.Controllers.MemberAreaTest;
 
@@ -96,11 +99,16 @@ namespace MvcShop.MVC.Tests.Controllers
             Assert.AreEqual("甲,乙", string.Join(",", rows.Select(r => (string)r.cell[2]).ToArray()));
 
             var option1 = Model<PollOption>(Admin<PollManageController>().EditPollOption(rows.First().id));
-            option1.Options = "丙";
+            option1.Options = "<b>丙</b>";
             Admin<PollManageController>().EditPollOption(option1);
             var home = (PartialViewResult)Admin<HomeController>().DefaultOnlinePoll();
             Assert.AreEqual(Tag, home.ViewData["Subject"]);
-            Assert.AreEqual("丙,乙", string.Join(",", ((IEnumerable<PollOption>)home.ViewData.Model).OrderBy(o => o.PollOptionId).Select(o => o.Options).ToArray()));
+            var options = ((IEnumerable<PollOption>)home.ViewData.Model).OrderBy(o => o.PollOptionId).ToList();
+            Assert.AreEqual("<b>丙</b>,乙", string.Join(",", options.Select(o => o.Options).ToArray()));
+            var html = new HtmlHelper(new ViewContext { HttpContext = new HttpContextWrapper(HttpContext.Current), ViewData = new ViewDataDictionary() }, new System.Web.Mvc.ViewPage());
+            foreach (var mode in new[] { "multipe", "single" })
+                StringAssert.Contains(html.WriteOnlinePoll(options, mode), "/>&lt;b&gt;丙&lt;/b&gt;</li>");
+            Assert.AreEqual(0, ((IEnumerable<Rows>)Json(Admin<PollManageController>().GetListPoll(1, 20, "PollOptionId", "asc", Tag + "无", "Subject"), "rows")).Count());
 
             Admin<PollManageController>().DeleteOnlinePoll(poll.OnlinePollId);
             Assert.AreNotEqual(Tag, ((ViewResultBase)Admin<HomeController>().DefaultOnlinePoll()).ViewData["Subject"]);
@@ -127,6 +135,41 @@ namespace MvcShop.MVC.Tests.Controllers
 
             Admin<AdsManageController>().DeleteAdP(position.AdPositionId);
             Assert.IsFalse(Model<IEnumerable<AdList>>(Admin<AdsManageController>().ManageAds()).Any(a => a.Mark == Tag));
+        }
+
+        /// <summary>AdsManage in a request that posts the given file as ImageFile.</summary>
+        private static AdsManageController AdsPosting(string fileName, string type)
+        {
+            var body = Encoding.ASCII.GetBytes("--b\r\nContent-Disposition: form-data; name=\"ImageFile\"; filename=\"" + fileName + "\"\r\nContent-Type: " + type + "\r\n\r\nGIF89a\r\n--b--\r\n");
+            var request = new BackOfficeTest.PostRequest("multipart/form-data; boundary=b", body);
+            var ads = Admin<AdsManageController>();
+            HttpContext.Current = request.Context;
+            ads.ControllerContext = new ControllerContext(new HttpContextWrapper(request.Context), new RouteData(), ads);
+            return ads;
+        }
+
+        [TestMethod]
+        public void AdImageIsStoredUnderItsImageTypeAndAnEditRemovesNoOtherFile()
+        {
+            var ad = new Ads { Mark = Tag + "i", Text = "图", LinkUrl = "http://example.org/", IsUsed = true, AddDate = DateTime.Now, EndDate = DateTime.Now.AddDays(1) };
+            AdsPosting("a.aspx", "image/gif").AddAds(ad);
+            StringAssert.EndsWith(ad.ImageUrl, ".gif");
+            Assert.IsTrue(File.Exists(AppDomain.CurrentDomain.BaseDirectory + ad.ImageUrl));
+
+            var other = Path.Combine(Site.Root, Tag + ".txt");
+            File.WriteAllText(other, "");
+            try
+            {
+                ad.ImageUrl = Tag + ".txt";
+                AdsPosting("b.png", "image/png").EditAds(ad);
+                Assert.IsTrue(File.Exists(other));
+                StringAssert.EndsWith(ad.ImageUrl, ".png");
+            }
+            finally
+            {
+                File.Delete(other);
+                Admin<AdsManageController>().DeleteAds(ad.AdsId);
+            }
         }
 
         [TestMethod]
@@ -169,6 +212,7 @@ namespace MvcShop.MVC.Tests.Controllers
             Assert.AreEqual(users[0].UserId, ((j<int, int, IEnumerable<Rows>>)((JsonResult)grid).Data).rows.Single().id);
 
             Assert.AreEqual(users[0].UserId, Model<User>(Admin<GeneralUsersManageController>().FindUser(names[0], null)).UserId);
+            Assert.IsNull(Model<User>(Admin<GeneralUsersManageController>().FindUser(names[0], users[1].Email)), "a name and another user's e-mail");
             Assert.AreEqual(users[0].UserId, Model<UserInfo>(Admin<GeneralUsersManageController>().Details(users[0].UserId)).UserId);
 
             Admin<GeneralUsersManageController>().Delete(users[0].UserId);
@@ -183,6 +227,7 @@ namespace MvcShop.MVC.Tests.Controllers
             var user = Member(NewMember());
             Assert.AreEqual(user.UserId, Model<User>(Admin<UserAdminController>().FindUser(null, user.Email)).UserId);
             Assert.IsNull(Model<User>(Admin<UserAdminController>().FindUser(Tag + "无人", null)));
+            Assert.IsNull(Model<User>(Admin<UserAdminController>().FindUser(Tag + "无人", user.Email)), "another name with the user's e-mail");
         }
 
         /// <summary>A role named name that is granted the action Run of the catalogued controller name; its id.</summary>
@@ -240,7 +285,10 @@ namespace MvcShop.MVC.Tests.Controllers
             var name = Tag + "a";
             var roleId = GrantedRole(name);
             var other = StorefrontTest.Save(Repository<IRoleRepository<Role>>(), new Role { RolesName = name + "b" });
-            Assert.AreEqual("", Authorize(name, new Role { RoleId = roleId }));
+            var request = new Thread(() => BaseRepository.CreateDataContext().Dispose());
+            request.Start();
+            request.Join();
+            Assert.AreEqual("", Authorize(name, new Role { RoleId = roleId }), "while another request has made and disposed its context");
             Assert.AreEqual("无权访问", Authorize(name, other));
             Assert.AreEqual("无权访问", Authorize(name, null));
             Assert.AreEqual("", Authorize(name + "x", null));

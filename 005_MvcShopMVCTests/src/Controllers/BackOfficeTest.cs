@@ -65,14 +65,14 @@ namespace MvcShop.MVC.Tests.Controllers
             return property == null ? data : data.GetType().GetProperty(property).GetValue(data, null);
         }
 
-        private static string Upload(int productId, int files)
+        private static string Upload(int productId, int files, string fileName = "a.jpg", string type = "image/jpeg")
         {
             var jpeg = new MemoryStream();
             new Bitmap(40, 20).Save(jpeg, ImageFormat.Jpeg);
             var body = new MemoryStream();
             for (var i = 0; i < files; i++)
             {
-                var head = Encoding.ASCII.GetBytes("--b\r\nContent-Disposition: form-data; name=\"image" + i + "\"; filename=\"a.jpg\"\r\nContent-Type: image/jpeg\r\n\r\n");
+                var head = Encoding.ASCII.GetBytes("--b\r\nContent-Disposition: form-data; name=\"image" + i + "\"; filename=\"" + fileName + "\"\r\nContent-Type: " + type + "\r\n\r\n");
                 body.Write(head, 0, head.Length);
                 body.Write(jpeg.ToArray(), 0, (int)jpeg.Length);
                 body.Write(Encoding.ASCII.GetBytes("\r\n"), 0, 2);
@@ -141,9 +141,10 @@ namespace MvcShop.MVC.Tests.Controllers
         public void UploadedImageGetsAThumbnailAndIsListedThenDeleted()
         {
             var id = NewProduct().ProductId;
-            Assert.AreEqual("上传成功!", Upload(id, 1));
+            Assert.AreEqual("上传成功!", Upload(id, 1, "a.aspx", "image/png"));
             var image = ((IList<Product_Image>)Json(Admin<ProductsManageController>().GetImages(id), null)).Single();
             StringAssert.StartsWith(image.ImageAddress, "uploads/");
+            StringAssert.EndsWith(image.ImageAddress, ".png", "the extension of the image type, not of the file name");
             Assert.IsTrue(File.Exists(AppDomain.CurrentDomain.BaseDirectory + image.ImageAddress.Split('.')[0] + "-thumnail.png"));
 
             Admin<ProductsManageController>().DeleteImage(image.Product_ImageId);

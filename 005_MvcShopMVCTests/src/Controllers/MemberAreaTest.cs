@@ -189,12 +189,17 @@ namespace MvcShop.MVC.Tests.Controllers
         }
 
         [TestMethod]
-        public void OrderThatTakesTheWholeBalanceIsNotPaid()
+        public void AnOrderIsPaidOnlyOnceByAPostAndTheWholeBalancePaysOne()
         {
             var user = NewMember();
-            var billNo = NewOrders(user, 30, 30).Single();
-            Assert.AreEqual("支付不成功。可以是账户余额不足或是订单出错！", Message(Controller<UsersOrdersController>(user).OrdersPay(billNo)));
-            Assert.IsFalse(Repository<IOrderRepository<Orders>>().Find(new EqualCriteria("BillNo", billNo)).Single().IsPayment.Value);
+            var billNos = NewOrders(user, 60, 30, 30);
+            var orders = Controller<UsersOrdersController>(user);
+            Assert.IsFalse(orders.ActionInvoker.InvokeAction(orders.ControllerContext, "OrdersPay"), "a GET does not pay");
+
+            Assert.AreEqual("支付成功。", Message(orders.OrdersPay(billNos[0])));
+            Assert.AreEqual("支付不成功。可以是账户余额不足或是订单出错！", Message(orders.OrdersPay(billNos[0])));
+            Assert.AreEqual("支付成功。", Message(orders.OrdersPay(billNos[1])));
+            Assert.AreEqual("0.00", ((Overage)((ViewResult)orders.AccountAmount()).ViewData.Model).AccountTotal);
         }
 
         [TestMethod]

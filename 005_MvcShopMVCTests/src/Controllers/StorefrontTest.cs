@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Principal;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -220,6 +221,26 @@ namespace MvcShop.MVC.Tests.Controllers
         public void DeveloperPageShowsACriteriaExpression()
         {
             Assert.AreEqual("it.A='a' AND it.B='b'", ((ContentResult)Controller<TestController>().CR()).Content);
+        }
+
+        [TestMethod]
+        public void TestDataActionsAskAVisitorToLogOnFirst()
+        {
+            var users = MemberAreaTest.Repository<IUserRepository<User>>().Count(new NotEqualCriteria("UserId", 0));
+            foreach (var action in new[] { "CreateUser", "DelAllUser" })
+                Assert.AreEqual(401, Invoked<TestUserController>(action), action);
+            foreach (var action in new[] { "AddTestPro", "AddTestRem" })
+                Assert.AreEqual(401, Invoked<ProductController>(action), action);
+            Assert.AreEqual(users, MemberAreaTest.Repository<IUserRepository<User>>().Count(new NotEqualCriteria("UserId", 0)));
+        }
+
+        /// <summary>The status that a visitor's request for the action gets.</summary>
+        private static int Invoked<T>(string action) where T : Controller
+        {
+            var controller = MemberAreaTest.Controller<T>(null);
+            controller.HttpContext.User = new GenericPrincipal(new GenericIdentity(""), new string[0]);
+            controller.ActionInvoker.InvokeAction(controller.ControllerContext, action);
+            return controller.HttpContext.Response.StatusCode;
         }
     }
 }

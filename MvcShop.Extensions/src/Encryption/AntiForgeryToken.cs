@@ -1,10 +1,12 @@
 using System;
+using System.Web;
 
 namespace MvcShop.Extensions.Encryption
 {
     /// <summary>
-    /// A form token that carries the encrypted time at which the form was made; AntiForgeryFilter
-    /// rejects a post whose token is missing, unreadable or older than its minutes.
+    /// A form token that carries the encrypted time at which the form was made and a key kept in the
+    /// visitor's session; AntiForgeryFilter rejects a post whose token is missing, unreadable, made
+    /// in another session or older than its minutes.
     /// </summary>
     public class AntiForgeryToken
     {
@@ -17,12 +19,30 @@ namespace MvcShop.Extensions.Encryption
 
         public string Value
         {
-            get { return _symmetric.Encrypto(generateTicks().ToString()); }
+            get { return _symmetric.Encrypto(generateTicks() + "|" + SessionKey); }
         }
 
+        /// <summary>
+        /// The time in the token, or null when the token was made in another session.
+        /// </summary>
         public string DecrypTick(string value)
         {
-            return string.IsNullOrEmpty(value) ? value : _symmetric.Decrypto(value);
+            if (string.IsNullOrEmpty(value)) return value;
+            var parts = _symmetric.Decrypto(value).Split('|');
+            return parts.Length == 2 && parts[1] == SessionKey ? parts[0] : null;
+        }
+
+        /// <summary>
+        /// A random key made once for each session.
+        /// </summary>
+        private static string SessionKey
+        {
+            get
+            {
+                var session = HttpContext.Current.Session;
+                if (session[TicksName] == null) session[TicksName] = Guid.NewGuid().ToString("N");
+                return (string)session[TicksName];
+            }
         }
 
         public long generateTicks()

@@ -84,6 +84,8 @@ namespace MvcShop.MVC.Handlers.Resources
                 {
                     Name = matchedSetting.Name,
                     ContentType = matchedSetting.ContentType,
+                    Compress = matchedSetting.Compress,
+                    GenerateETag = matchedSetting.GenerateETag,
                     Version = matchedSetting.Version,
                     CacheDurationInDays = matchedSetting.CacheDurationInDays,
                     Directory = matchedSetting.Directory,

@@ -64,9 +64,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 }
 
                 string type = Request.Files[0].ContentType;
-                if (type == "image/bmp" || type == "image/gif" || type == "image/pjpeg" || type == "image/jpeg")
+                if (type == "image/bmp" || type == "image/gif" || type == "image/pjpeg" || type == "image/jpeg" || type == "image/png")
                 {
-                    string fileExtension = Path.GetExtension(Request.Files[0].FileName);
+                    // The extension comes from the accepted image type, never from the file name.
+                    string fileExtension = "." + type.Substring(6).Replace("pjpeg", "jpeg");
                     string fileName = Guid.NewGuid().ToString();
                     string fileFullName = fileName + fileExtension;
                     Request.Files[0].SaveAs(Path.Combine(imgPath, fileFullName));
@@ -113,9 +114,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 }
 
                 string type = Request.Files[0].ContentType;
-                if (type == "image/bmp" || type == "image/gif" || type == "image/pjpeg" || type == "image/jpeg")
+                if (type == "image/bmp" || type == "image/gif" || type == "image/pjpeg" || type == "image/jpeg" || type == "image/png")
                 {
-                    string fileExtension = Path.GetExtension(Request.Files[0].FileName);
+                    // The extension comes from the accepted image type, never from the file name.
+                    string fileExtension = "." + type.Substring(6).Replace("pjpeg", "jpeg");
                     string fileName = Guid.NewGuid().ToString();
                     string fileFullName = fileName + fileExtension;
                     Request.Files[0].SaveAs(Path.Combine(imgPath, fileFullName));
@@ -123,10 +125,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     string oldImgPath;
                     if (ads.ImageUrl != null)
                     {
-                        //替换原图片url
-                        oldImgPath = Server.MapPath("/" + ads.ImageUrl);
+                        //替换原图片url：只删除广告图片目录中的文件
+                        oldImgPath = Path.GetFullPath(Server.MapPath("/" + ads.ImageUrl));
 
-                        if (System.IO.File.Exists(oldImgPath))
+                        if (oldImgPath.StartsWith(Path.GetFullPath(imgPath)) && System.IO.File.Exists(oldImgPath))
                         {
                             FileInfo file = new FileInfo(oldImgPath);
                             file.Delete();
@@ -157,8 +159,8 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
 
             if (ads.ImageUrl != null)
             {
-                string oldImgPath = Server.MapPath("/" + ads.ImageUrl);
-                if (System.IO.File.Exists(oldImgPath))
+                string oldImgPath = Path.GetFullPath(Server.MapPath("/" + ads.ImageUrl));
+                if (oldImgPath.StartsWith(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "uploads/ads/")) && System.IO.File.Exists(oldImgPath))
                 {
                     FileInfo file = new FileInfo(oldImgPath);
                     file.Delete();
@@ -205,6 +207,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
 
             _adPRepository.Add(adP);
             _adPRepository.SaveChanges();
+            _msCache.Remove("AdPList");
             if (Redirect == 0)
             {
                 return RedirectToAction("AdPList");
@@ -229,6 +232,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
 
             _adPRepository.Update(adP.AdPositionId, adP);
             _adPRepository.SaveChanges();
+            _msCache.Remove("AdPList");
 
             return Json(new { Status = "修改成功。", Result = "true" });
         }
@@ -240,6 +244,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
 
             _adPRepository.Del(adP);
             _adPRepository.SaveChanges();
+            _msCache.Remove("AdPList");
 
             return Json(new { Status = "删除成功。" }, JsonRequestBehavior.AllowGet);
         }

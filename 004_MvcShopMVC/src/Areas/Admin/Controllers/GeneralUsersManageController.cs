@@ -75,7 +75,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             if (!string.IsNullOrEmpty(userName) || !string.IsNullOrEmpty(email))
             {
                 if(!string.IsNullOrEmpty(userName)) criterion= new EqualCriteria("UserName", userName);
-                if(!string.IsNullOrEmpty(email)) criterion = new EqualCriteria("Email", email);
+                if(!string.IsNullOrEmpty(email)) criterion = criterion == null ? new EqualCriteria("Email", email) : criterion.And(new EqualCriteria("Email", email));
             }
             else {
                 return RedirectToAction("Index");

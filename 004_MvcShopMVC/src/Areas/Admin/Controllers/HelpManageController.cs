@@ -114,6 +114,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             }
             _hcRepository.Add(hc);
             _hcRepository.SaveChanges();
+            _msCache.Remove("HCList");
 
             if (Redirect == 0)
             {
@@ -142,6 +143,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             }
             _hcRepository.Update(hc.HelpCategoryId, hc);
             _hcRepository.SaveChanges();
+            _msCache.Remove("HCList");
 
             return Json(new
                  {
@@ -156,6 +158,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         {
             _hcRepository.Del(_hcRepository.Find(id));
             _hcRepository.SaveChanges();
+            _msCache.Remove("HCList");
 
             return Json(new
            {

@@ -184,6 +184,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 throw new ArgumentNullException("出错了~!");
             var submitCriteria = new EqualCriteria("BillNo", billNo);
             var submitOrders = _orderRepository.Find(submitCriteria).FirstOrDefault();
+            if (submitOrders == null) return RedirectToAction("AuditOrder");
 
             if(headle == "Active"){
                 submitOrders.IsActive = true;
@@ -219,6 +220,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 throw new ArgumentNullException("空订单号~!");
             var submitCriteria = new EqualCriteria("BillNo", billNo); 
             var submitOrders = _orderRepository.Find(submitCriteria).FirstOrDefault();
+            if (submitOrders == null) return this.RedirectToAction(c => c.ManageOrder(1));
             
             _orderRepository.Del(submitOrders);
             _orderRepository.SaveChanges();
@@ -231,6 +233,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 throw new ArgumentNullException("空订单号~!");
             var submitCriteria = new EqualCriteria("BillNo", billNo); 
             var submitOrders = _orderRepository.Find(submitCriteria).FirstOrDefault();
+            if (submitOrders == null) return this.RedirectToAction(c => c.ManageOrder(1));
             submitOrders.IsInvalid = true;
 
             _orderRepository.Update(submitOrders.OrdersId, submitOrders);

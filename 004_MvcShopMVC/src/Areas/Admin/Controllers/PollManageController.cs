@@ -32,7 +32,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             if (!String.IsNullOrEmpty(query)) {
                 if (qtype == "Subject") {
                     var item = _onlinePollRepository.Find(new EqualCriteria("Subject", query.Trim())).FirstOrDefault();
-                    criteria = new EqualCriteria("OId", item.OnlinePollId);
+                    criteria = new EqualCriteria("OId", item == null ? 0 : item.OnlinePollId);
                 }
                 else {
                     criteria = new EqualCriteria(qtype, query.Trim());

@@ -249,7 +249,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             if (string.IsNullOrEmpty(pproperty.PropertyName))
             {
                 ModelState.AddModelError("PropertyName", "特性名称不能为空");
-                return RedirectToAction("AddPP");
+                return View("EditPP", pproperty);
             }
             else if (pproperty.PropertyName.Length > 50)
             {
@@ -353,8 +353,8 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             _productRepository.Add(product);//添加产品
             _productRepository.SaveChanges();//提交保存
 
-            var ce = new EqualParameterCriteria("ShelvesTime", product.ShelvesTime);
-            ce.And(new EqualCriteria("ProductName", product.ProductName));
+            ICriteria ce = new EqualParameterCriteria("ShelvesTime", product.ShelvesTime);
+            ce = ce.And(new EqualCriteria("ProductName", product.ProductName));
             Product progone = _productRepository.Find(ce).FirstOrDefault();
             return RedirectToAction("Edit", new { id = progone.ProductId });
         }
@@ -569,10 +569,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
 
                     //验证图片的合法性
                     string fileType = Request.Files[file].ContentType;
-                    if (fileType == "image/bmp" || fileType == "image/gif" || fileType == "image/pjpeg" || fileType == "image/jpeg")
+                    if (fileType == "image/bmp" || fileType == "image/gif" || fileType == "image/pjpeg" || fileType == "image/jpeg" || fileType == "image/png")
                     {
-                        //获取图片后缀
-                        string fileExt = Path.GetExtension(Request.Files[file].FileName);
+                        //图片后缀取自图片类型，不取文件名的后缀
+                        string fileExt = "." + fileType.Substring(6).Replace("pjpeg", "jpeg");
                         string f2 = Guid.NewGuid().ToString();
                         string fullfileName = f2 + fileExt;
                         //保存到目录
@@ -581,6 +581,8 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                         Bitmap bitmap = new Bitmap(Request.Files[file].InputStream);
                         var thumbnail = CreateThumbnail.CreateThumbnails(bitmap, 110, 110);
                         thumbnail.Save(uppath + f2 + "-thumnail.png", ImageFormat.Png);
+                        thumbnail.Dispose();
+                        bitmap.Dispose();
 
                         //保存到数据库
                         Product_Image img = new Product_Image();

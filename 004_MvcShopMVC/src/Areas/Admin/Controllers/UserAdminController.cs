@@ -62,7 +62,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 if (!string.IsNullOrEmpty(userName))
                     cr = new EqualCriteria("UserName", userName);
                 if (!string.IsNullOrEmpty(email))
-                    cr = new EqualCriteria("Email", email);
+                    cr = cr == null ? new EqualCriteria("Email", email) : cr.And(new EqualCriteria("Email", email));
             }
             else
             {
@@ -112,7 +112,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             }
             _roleRepository.Update(role.RoleId, role);
             _roleRepository.SaveChanges();
-            return RedirectToAction("NListControllerAction");
+            return RedirectToAction("Index");
 
         }
 

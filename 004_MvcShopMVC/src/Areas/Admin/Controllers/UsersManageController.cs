@@ -120,7 +120,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             else
             {
                 ModelState.AddModelError("_FORM", "请输入您要搜索的用户名或Email.");
-                return RedirectToAction("Index");
+                return View("Index", _userService.FindAll(index ?? 0, PageSize));
             }
             ViewData["userName"] = userName;
             ViewData["email"] = email;

@@ -106,7 +106,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
 				var P = "^[A-Za-z0-9]{8}-[A-Za-z0-9]{4}-[A-Za-z0-9]{4}-[A-Za-z0-9]{4}-[A-Za-z0-9]{12}$";
 				if (giftCardNo == null || !Regex.IsMatch(giftCardNo, P)) ModelState.AddModelError("giftCardNo", "不是用效的卡号。");
 				if (giftCardKey == null || giftCardKey.Length != 8) ModelState.AddModelError("giftCardKey", "不是用效的密码。");
-			}
+			} else ModelState.AddModelError("giftCardNo", "不是用效的卡号。");
 			return ModelState.IsValid;
 		}
 		#endregion

@@ -7,6 +7,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
 	using xVal.ServerSide;
 
 	using MvcShop.MVC.Controllers;
+	using MvcShop.MVC.Filters;
 	using MvcShop.Models;
 	using Extensions;
 	using MvcShop.Models.Repositories;
@@ -132,9 +133,9 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
 		}
 
 		//订单无效
-		[Authorize]
+		[Authorize, AntiForgeryFilter, HttpPost]
 		public ActionResult OrdersInvalid(string billNo) {
-			if (string.IsNullOrEmpty(billNo)) new ArgumentNullException("空订单号~!");
+			if (string.IsNullOrEmpty(billNo)) throw new ArgumentNullException("空订单号~!");
 			ICriteria criteria = new EqualCriteria("UserName", User.Identity.Name);
 			criteria = criteria.And(new EqualCriteria("BillNo", billNo));
 			var order = _orderRepository.Find(criteria).FirstOrDefault();
@@ -148,9 +149,9 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
 		}
 
 		//订单支付
-		[Authorize]
+		[Authorize, AntiForgeryFilter, HttpPost]
 		public ActionResult OrdersPay(string billNo) {
-			if (string.IsNullOrEmpty(billNo)) new ArgumentNullException("空订单号~!");
+			if (string.IsNullOrEmpty(billNo)) throw new ArgumentNullException("空订单号~!");
 			var result = _amountService.OrdersPay(billNo, User.Identity.Name);
 			if (!result) return this.RedirectToAction<UsersHomeController>(c => c.PageMessage("支付不成功。可以是账户余额不足或是订单出错！"));
 			return this.RedirectToAction<UsersHomeController>(c => c.PageMessage("支付成功。"));

@@ -10,7 +10,9 @@
         <tr><td colspan="2"><%= Html.Encode(i.ProductName) %></td><td><%= Html.Encode(i.OPrice) %></td><td><%= i.Amount %></td></tr>
         <% } %>
         <tr><th>状态</th><td><%= Html.OrdersStatus(o.IsInvalid, o.IsActive, o.IsSend, o.IsPayment) %></td>
-            <td colspan="2"><% if (o.IsInvalid != true) { %><% if (o.IsPayment != true) { %><%= Html.ActionLink("支付", "OrdersPay", new { billNo = o.BillNo }) %> <% } %><%= Html.ActionLink("取消订单", "OrdersInvalid", new { billNo = o.BillNo }) %><% } %></td></tr>
+            <td colspan="2"><% if (o.IsInvalid != true) { var token = new MvcShop.Extensions.Encryption.AntiForgeryToken(); %>
+                <% if (o.IsPayment != true) { using (Html.BeginForm("OrdersPay", "UsersOrders", new { billNo = o.BillNo })) { %><%= Html.Hidden(MvcShop.Extensions.Encryption.AntiForgeryToken.TicksName, token.Value) %><input type="submit" value="支付" /><% } } %>
+                <% using (Html.BeginForm("OrdersInvalid", "UsersOrders", new { billNo = o.BillNo })) { %><%= Html.Hidden(MvcShop.Extensions.Encryption.AntiForgeryToken.TicksName, token.Value) %><input type="submit" value="取消订单" /><% } %><% } %></td></tr>
     </table>
     <% } %>
     <p>第 <%= Model.PageIndex %> / <%= Model.Total %> 页
