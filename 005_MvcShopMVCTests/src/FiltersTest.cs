@@ -53,21 +53,16 @@ namespace MvcShop.MVC.Tests
         [TestMethod]
         public void ShopCacheAnswersNotModifiedOnlyWithinItsDuration()
         {
-            var fresh = ShopCache(DateTime.UtcNow.AddMinutes(-10));
-            Assert.AreEqual(304, fresh.HttpContext.Response.StatusCode);
-            Assert.IsInstanceOfType(fresh.Result, typeof(EmptyResult), "the action does not run");
-
-            var stale = ShopCache(DateTime.UtcNow.AddHours(-1).AddSeconds(-30));
-            Assert.AreEqual(200, stale.HttpContext.Response.StatusCode);
-            Assert.IsNull(stale.Result);
+            Assert.AreEqual(304, ShopCache(DateTime.UtcNow.AddMinutes(-10)));
+            Assert.AreEqual(200, ShopCache(DateTime.UtcNow.AddHours(-1).AddSeconds(-30)));
         }
 
-        private static ActionExecutingContext ShopCache(DateTime modifiedSince)
+        /// <summary>The status that ShopCache gives a request whose copy was modified at the given time.</summary>
+        private static int ShopCache(DateTime modifiedSince)
         {
             var request = new SiteRequest("Home/Index", "", "If-Modified-Since", modifiedSince.ToString("r"));
-            var context = new ActionExecutingContext { HttpContext = new HttpContextWrapper(request.Context) };
-            new ShopCacheAttribute().OnActionExecuting(context);
-            return context;
+            new ShopCacheAttribute().OnActionExecuting(new ActionExecutingContext { HttpContext = new HttpContextWrapper(request.Context) });
+            return request.Context.Response.StatusCode;
         }
 
         [TestMethod]

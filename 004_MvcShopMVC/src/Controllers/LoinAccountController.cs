@@ -257,7 +257,7 @@ namespace MvcShop.MVC.Controllers
             //验证码图片
             string imgValidateText = base.HttpContext.Session["RandomText"] as string;
             base.HttpContext.Session.Remove("RandomText");
-            // When both the posted and stored texts are empty, no error is added.
+            // When the posted text is empty and the stored one is empty (not missing), no error is added.
             if (!string.IsNullOrEmpty(ValidateText) || imgValidateText != "")
             {
                 if (ValidateText == null || ValidateText.ToUpper() != imgValidateText)
