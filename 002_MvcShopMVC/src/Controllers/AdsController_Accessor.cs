@@ -66,15 +66,15 @@ namespace MvcShop.MVC.Controllers
             {
                 // These repository accessors have only a getter, so a test can read the repository
                 // but cannot replace it through this accessor.
-                object a = m_privateObject.GetField("_adsRepository");
-                System.Type b = typeof(IAdsRepository<Ads>);
+                object fieldValue = m_privateObject.GetField("_adsRepository");
+                System.Type fieldType = typeof(IAdsRepository<Ads>);
                 // An interface is never a subclass of BaseShadow, so the raw field value is always
                 // returned.
-                if (b.IsSubclassOf(typeof(BaseShadow)))
+                if (fieldType.IsSubclassOf(typeof(BaseShadow)))
                 {
-                    return (IAdsRepository<Ads>)b.GetMethod("AttachShadow").Invoke(null, new System.Object[] { a });
+                    return (IAdsRepository<Ads>)fieldType.GetMethod("AttachShadow").Invoke(null, new System.Object[] { fieldValue });
                 }
-                return (IAdsRepository<Ads>)a;
+                return (IAdsRepository<Ads>)fieldValue;
             }
         }
 
@@ -86,13 +86,13 @@ namespace MvcShop.MVC.Controllers
         {
             get
             {
-                object a = m_privateObject.GetField("_adPRepository");
-                System.Type b = typeof(IAdPositionRepository<AdPosition>);
-                if (b.IsSubclassOf(typeof(BaseShadow)))
+                object fieldValue = m_privateObject.GetField("_adPRepository");
+                System.Type fieldType = typeof(IAdPositionRepository<AdPosition>);
+                if (fieldType.IsSubclassOf(typeof(BaseShadow)))
                 {
-                    return (IAdPositionRepository<AdPosition>)b.GetMethod("AttachShadow").Invoke(null, new System.Object[] { a });
+                    return (IAdPositionRepository<AdPosition>)fieldType.GetMethod("AttachShadow").Invoke(null, new System.Object[] { fieldValue });
                 }
-                return (IAdPositionRepository<AdPosition>)a;
+                return (IAdPositionRepository<AdPosition>)fieldValue;
             }
         }
 
@@ -122,9 +122,9 @@ namespace MvcShop.MVC.Controllers
         [ShadowingAttribute("Index@0")]
         public ActionResult Index()
         {
-            System.Type[] a = new System.Type[] { };
-            object[] b = new object[] { };
-            return (ActionResult)m_privateObject.Invoke("Index", a, b);
+            System.Type[] types = new System.Type[] { };
+            object[] args = new object[] { };
+            return (ActionResult)m_privateObject.Invoke("Index", types, args);
         }
         /// <summary>
         ///FreeAd 的测试访问器
@@ -132,9 +132,9 @@ namespace MvcShop.MVC.Controllers
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("FreeAd@1")]
         public ActionResult FreeAd(string mark)
         {
-            System.Type[] a = new System.Type[] { typeof(string) };
-            object[] b = new object[] { mark };
-            return (ActionResult)m_privateObject.Invoke("FreeAd", a, b);
+            System.Type[] types = new System.Type[] { typeof(string) };
+            object[] args = new object[] { mark };
+            return (ActionResult)m_privateObject.Invoke("FreeAd", types, args);
         }
         /// <summary>
         ///SingleAd 的测试访问器
@@ -142,9 +142,9 @@ namespace MvcShop.MVC.Controllers
         [ShadowingAttribute("SingleAd@1")]
         public JavaScriptResult SingleAd(string id)
         {
-            System.Type[] a = new System.Type[] { typeof(string) };
-            object[] b = new object[] { id };
-            return (JavaScriptResult)m_privateObject.Invoke("SingleAd", a, b);
+            System.Type[] types = new System.Type[] { typeof(string) };
+            object[] args = new object[] { id };
+            return (JavaScriptResult)m_privateObject.Invoke("SingleAd", types, args);
         }
         /// <summary>
         ///ListAd 的测试访问器
@@ -153,9 +153,9 @@ namespace MvcShop.MVC.Controllers
         public JavaScriptResult ListAd(string id, int? num)
         {
             // int? is listed so that a null num still matches the ListAd signature.
-            System.Type[] a = new System.Type[] { typeof(string), typeof(int?) };
-            object[] b = new object[] { id, num };
-            return (JavaScriptResult)m_privateObject.Invoke("ListAd", a, b);
+            System.Type[] types = new System.Type[] { typeof(string), typeof(int?) };
+            object[] args = new object[] { id, num };
+            return (JavaScriptResult)m_privateObject.Invoke("ListAd", types, args);
         }
         #endregion
     }

@@ -66,8 +66,7 @@ namespace MvcShop.MVC.Controllers
                     };
             Type[] types = new Type[] {
                     };
-            object ret = m_privateObject.Invoke("ValidateImg", types, paramArray);
-            return ((CaptchaImageActionResult)(ret));
+            return ((CaptchaImageActionResult)(m_privateObject.Invoke("ValidateImg", types, paramArray)));
         }
         
         /// <summary>
@@ -79,8 +78,7 @@ namespace MvcShop.MVC.Controllers
                     };
             Type[] types = new Type[] {
                     };
-            object ret = m_privateObject.Invoke("LogOff", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("LogOff", types, paramArray)));
         }
         
         /// <summary>
@@ -92,8 +90,7 @@ namespace MvcShop.MVC.Controllers
                     };
             Type[] types = new Type[] {
                     };
-            object ret = m_privateObject.Invoke("LogOn", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("LogOn", types, paramArray)));
         }
         
         /// <summary>
@@ -111,8 +108,7 @@ namespace MvcShop.MVC.Controllers
                     typeof(bool),
                     typeof(string),
                     typeof(string)};
-            object ret = m_privateObject.Invoke("LogOn", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("LogOn", types, paramArray)));
         }
         
         /// <summary>
@@ -124,8 +120,7 @@ namespace MvcShop.MVC.Controllers
                     };
             Type[] types = new Type[] {
                     };
-            object ret = m_privateObject.Invoke("Register", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("Register", types, paramArray)));
         }
         
         /// <summary>
@@ -137,8 +132,7 @@ namespace MvcShop.MVC.Controllers
                     model};
             Type[] types = new Type[] {
                     typeof(MvcShop.Models.RegisterModel)};
-            object ret = m_privateObject.Invoke("Register", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("Register", types, paramArray)));
         }
         
         /// <summary>
@@ -163,8 +157,7 @@ namespace MvcShop.MVC.Controllers
                         };
                 Type[] types = new Type[] {
                         };
-                object ret = m_privateObject.Invoke("get_FormsService", types, paramArray);
-                return ((MvcShop.Models.Services.IFormsAuthenticationService)(ret));
+                return ((MvcShop.Models.Services.IFormsAuthenticationService)(m_privateObject.Invoke("get_FormsService", types, paramArray)));
             }
         }
         
@@ -178,8 +171,7 @@ namespace MvcShop.MVC.Controllers
                         };
                 Type[] types = new Type[] {
                         };
-                object ret = m_privateObject.Invoke("get_MembershipService", types, paramArray);
-                return ((MvcShop.Models.Services.IMembershipService)(ret));
+                return ((MvcShop.Models.Services.IMembershipService)(m_privateObject.Invoke("get_MembershipService", types, paramArray)));
             }
         }
         
@@ -192,8 +184,7 @@ namespace MvcShop.MVC.Controllers
                     typeof(MembershipCreateStatus)};
             object[] paramArray = new object[] {
                     createStatus};
-            object ret = m_privateType.InvokeStatic("ErrorCodeToString", types, paramArray);
-            return ((string)(ret));
+            return ((string)(m_privateType.InvokeStatic("ErrorCodeToString", types, paramArray)));
         }
         
         /// <summary>
@@ -205,8 +196,7 @@ namespace MvcShop.MVC.Controllers
                     ValidateText};
             Type[] types = new Type[] {
                     typeof(string)};
-            object ret = m_privateObject.Invoke("ValidateImgText", types, paramArray);
-            return ((bool)(ret));
+            return ((bool)(m_privateObject.Invoke("ValidateImgText", types, paramArray)));
         }
         
         /// <summary>
@@ -216,12 +206,12 @@ namespace MvcShop.MVC.Controllers
         public MvcShop.Models.Repositories.IUserRepository<MvcShop.Models.User> _userRepository {
             get {
                 object value = m_privateObject.GetField("_userRepository");
-                Type tt = typeof(MvcShop.Models.Repositories.IUserRepository<MvcShop.Models.User>);
-                if (tt.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    System.Reflection.MethodInfo m = tt.GetMethod("AttachShadow");
+                Type fieldType = typeof(MvcShop.Models.Repositories.IUserRepository<MvcShop.Models.User>);
+                if (fieldType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    System.Reflection.MethodInfo m = fieldType.GetMethod("AttachShadow");
                     object[] p = new object[] {
                             value};
-                    value = (object)m.Invoke(null, p);
+                    value = m.Invoke(null, p);
                 }
                 return ((MvcShop.Models.Repositories.IUserRepository<MvcShop.Models.User>)(value));
             }

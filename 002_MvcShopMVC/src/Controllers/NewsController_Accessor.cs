@@ -12,7 +12,7 @@ namespace MvcShop.MVC.Controllers {
     
     
     /// <summary>
-    ///This类型已包含用于访问 NewsController 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
+    ///此类型已包含用于访问 NewsController 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
     ///</summary>
     [ShadowingAttribute("MvcShop.MVC.Controllers.NewsController")]
     public class NewsController_Accessor : BaseController_Accessor {
@@ -39,27 +39,27 @@ namespace MvcShop.MVC.Controllers {
             }
         }
         /// <summary>
-        /// The new keyword is not needed on ShadowedType or AttachShadow here because of the base
-        /// class. These members hide the base accessor's members of the same name.
+        /// ShadowedType and AttachShadow hide the base accessor's members of the same name; here
+        /// they return the NewsController PrivateType and a NewsController_Accessor.
         /// </summary>
         public static NewsController_Accessor AttachShadow(object a) {
             return new NewsController_Accessor(new PrivateObject(a, m_privateType));
         }
         [ShadowingAttribute("Index@4")]
         public ActionResult Index(int newsId, int year, int month, int day) {
-            Type[] a0 = new Type[4];
-            object[] a1 = new object[4];
+            Type[] types = new Type[4];
+            object[] args = new object[4];
             // All four parameters are int. The order newsId, year, month, day must match the real
             // action, because binding and argument passing are both positional.
-            a0[0] = typeof(int);
-            a0[1] = typeof(int);
-            a0[2] = typeof(int);
-            a0[3] = typeof(int);
-            a1[0] = newsId;
-            a1[1] = year;
-            a1[2] = month;
-            a1[3] = day;
-            return ((ActionResult)(m_privateObject.Invoke("Index", a0, a1)));
+            types[0] = typeof(int);
+            types[1] = typeof(int);
+            types[2] = typeof(int);
+            types[3] = typeof(int);
+            args[0] = newsId;
+            args[1] = year;
+            args[2] = month;
+            args[3] = day;
+            return ((ActionResult)(m_privateObject.Invoke("Index", types, args)));
         }
         [ShadowingAttribute("_newsRepository")]
         public INewsRepository<News> _newsRepository {
@@ -67,10 +67,10 @@ namespace MvcShop.MVC.Controllers {
                 // This reads the field directly, without running any constructor or getter logic.
                 object value = m_privateObject.GetField("_newsRepository");
                 if (typeof(INewsRepository<News>).IsSubclassOf(typeof(BaseShadow))) {
-                    MethodInfo a0 = typeof(INewsRepository<News>).GetMethod("AttachShadow");
-                    object[] a1 = new object[1];
-                    a1[0] = value;
-                    value = a0.Invoke(null, a1);
+                    MethodInfo attachMethod = typeof(INewsRepository<News>).GetMethod("AttachShadow");
+                    object[] attachArgs = new object[1];
+                    attachArgs[0] = value;
+                    value = attachMethod.Invoke(null, attachArgs);
                 }
                 return ((INewsRepository<News>)(value));
             }

@@ -69,13 +69,13 @@ namespace MvcShop.MVC.Controllers
             argTypes[5] = typeof(string);
             argTypes[6] = typeof(bool);
             argTypes[7] = typeof(string);
-            args[0] = ((object)(CategoryId));
+            args[0] = CategoryId;
             args[1] = keywords;
-            args[2] = ((object)(page));
-            args[3] = ((object)(minPrice));
-            args[4] = ((object)(maxPrice));
+            args[2] = page;
+            args[3] = minPrice;
+            args[4] = maxPrice;
             args[5] = proOrder;
-            args[6] = ((object)(Stock));
+            args[6] = Stock;
             args[7] = Show;
             // Exceptions thrown inside the action come back wrapped by reflection, so tests see
             // the inner exception only through the wrapper.
@@ -98,13 +98,13 @@ namespace MvcShop.MVC.Controllers
             argTypes[5] = typeof(string);
             argTypes[6] = typeof(bool);
             argTypes[7] = typeof(string);
-            args[0] = ((object)(gategoryId));
+            args[0] = gategoryId;
             args[1] = keywords;
-            args[2] = ((object)(page));
-            args[3] = ((object)(minPrice));
-            args[4] = ((object)(maxPrice));
+            args[2] = page;
+            args[3] = minPrice;
+            args[4] = maxPrice;
             args[5] = proOrder;
-            args[6] = ((object)(Stock));
+            args[6] = Stock;
             args[7] = Show;
             return ((System.Web.Mvc.ActionResult)(this.m_privateObject.Invoke("ListProducts", argTypes, args)));
         }
@@ -122,7 +122,7 @@ namespace MvcShop.MVC.Controllers
             Type[] argTypes = new Type[1];
             object[] args = new object[1];
             argTypes[0] = typeof(int);
-            args[0] = ((object)(gategoryId));
+            args[0] = gategoryId;
             return ((System.Web.Mvc.ActionResult)(this.m_privateObject.Invoke("GetCategoryById", argTypes, args)));
         }
         [ShadowingAttribute("ResultKeywords@1")]
@@ -135,8 +135,7 @@ namespace MvcShop.MVC.Controllers
             return ((System.Web.Mvc.JsonResult)(this.m_privateObject.Invoke("ResultKeywords", argTypes, args)));
         }
         /// <summary>
-        /// Private properties are reached by invoking their compiler-named getter, get_FPData, not
-        /// by field access.
+        /// Reads the public FPData property by invoking its getter, get_FPData.
         /// </summary>
         [ShadowingAttribute("FPData")]
         public MvcShop.Models.ViewDataModels.FrontProductViewData FPData
@@ -168,7 +167,7 @@ namespace MvcShop.MVC.Controllers
             argTypes[0] = typeof(ICriteria);
             argTypes[1] = typeof(int);
             args[0] = cr;
-            args[1] = ((object)(CategoryId));
+            args[1] = CategoryId;
             return ((ICriteria)(this.m_privateObject.Invoke("CIC", argTypes, args)));
         }
         [ShadowingAttribute("GetAllCategory@0")]
@@ -196,8 +195,7 @@ namespace MvcShop.MVC.Controllers
                     attachArgs[0] = fieldValue;
                     fieldValue = attachMethod.Invoke(null, attachArgs);
                 }
-                // The double cast has the same effect as one.
-                return ((IProductRepository<Product>)(((IProductRepository<Product>)(fieldValue))));
+                return ((IProductRepository<Product>)(fieldValue));
             }
         }
         [ShadowingAttribute("_categoryRepository")]
@@ -214,7 +212,7 @@ namespace MvcShop.MVC.Controllers
                     attachArgs[0] = fieldValue;
                     fieldValue = attachMethod.Invoke(null, attachArgs);
                 }
-                return ((ICategoryRepository<Category>)(((ICategoryRepository<Category>)(fieldValue))));
+                return ((ICategoryRepository<Category>)(fieldValue));
             }
         }
         [ShadowingAttribute("_productsService")]
@@ -293,7 +291,7 @@ namespace MvcShop.MVC.Controllers
                     attachArgs[0] = fieldValue;
                     fieldValue = attachMethod.Invoke(null, attachArgs);
                 }
-                return ((System.Collections.Generic.IEnumerable<MvcShop.Models.ViewDataModels.ProductOrder>)(((System.Collections.Generic.IEnumerable<MvcShop.Models.ViewDataModels.ProductOrder>)(fieldValue))));
+                return ((System.Collections.Generic.IEnumerable<MvcShop.Models.ViewDataModels.ProductOrder>)(fieldValue));
             }
             set
             {

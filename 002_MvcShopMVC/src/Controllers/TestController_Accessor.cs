@@ -8,7 +8,7 @@ namespace MvcShop.MVC.Controllers {
     
     
     /// <summary>
-    ///This类型已包含用于访问 TestController 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
+    ///此类型已包含用于访问 TestController 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
     ///</summary>
     [ShadowingAttribute("MvcShop.MVC.Controllers.TestController")]
     public class TestController_Accessor : BaseShadow {
@@ -37,17 +37,17 @@ namespace MvcShop.MVC.Controllers {
         }
         [ShadowingAttribute("Index@0")]
         public ActionResult Index() {
-            Type[] a0 = new Type[0];
-            object[] a1 = new object[0];
+            Type[] types = new Type[0];
+            object[] args = new object[0];
             // Both actions take no parameters, so the empty Type array selects the parameterless
             // overload of each name.
-            return ((ActionResult)(m_privateObject.Invoke("Index", a0, a1)));
+            return ((ActionResult)(m_privateObject.Invoke("Index", types, args)));
         }
         [ShadowingAttribute("CR@0")]
         public ActionResult CR() {
-            Type[] a0 = new Type[0];
-            object[] a1 = new object[0];
-            return ((ActionResult)(m_privateObject.Invoke("CR", a0, a1)));
+            Type[] types = new Type[0];
+            object[] args = new object[0];
+            return ((ActionResult)(m_privateObject.Invoke("CR", types, args)));
         }
     }
 }

@@ -10,7 +10,7 @@ namespace MvcShop.MVC.Filters {
     
     
     /// <summary>
-    ///This类型已包含用于访问 AntiForgeryFilter 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
+    ///此类型已包含用于访问 AntiForgeryFilter 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
     ///</summary>
     [ShadowingAttribute("MvcShop.MVC.Filters.AntiForgeryFilter")]
     public class AntiForgeryFilter_Accessor : BaseShadow {
@@ -40,13 +40,13 @@ namespace MvcShop.MVC.Filters {
         /// </summary>
         [ShadowingAttribute("OnActionExecuting@1")]
         public virtual void OnActionExecuting(ActionExecutingContext filterContext) {
-            Type[] a0 = new Type[1];
-            object[] a1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // Declaring ActionExecutingContext as the parameter type lets a null context still
             // bind to the overload.
-            a0[0] = typeof(ActionExecutingContext);
-            a1[0] = filterContext;
-            m_privateObject.Invoke("OnActionExecuting", a0, a1);
+            types[0] = typeof(ActionExecutingContext);
+            args[0] = filterContext;
+            m_privateObject.Invoke("OnActionExecuting", types, args);
         }
         [ShadowingAttribute("_minutes")]
         public int _minutes {

@@ -51,7 +51,7 @@ namespace MvcShop.MVC.Filters {
             get {
                 Type[] types = new Type[0];
                 object[] args = new object[0];
-                return ((int)(((object)(m_privateObject.Invoke("get_Duration", types, args)))));
+                return ((int)(m_privateObject.Invoke("get_Duration", types, args)));
             }
             [ShadowingAttribute("set_Duration@1")]
             set {
@@ -59,7 +59,7 @@ namespace MvcShop.MVC.Filters {
                 object[] args = new object[1];
                 types[0] = typeof(int);
                 // The int is boxed so it fits the object array passed to Invoke.
-                args[0] = ((object)(value));
+                args[0] = value;
                 m_privateObject.Invoke("set_Duration", types, args);
             }
         }
@@ -70,10 +70,10 @@ namespace MvcShop.MVC.Filters {
         [ShadowingAttribute("_cacheDuration")]
         public System.TimeSpan _cacheDuration {
             get {
-                return ((System.TimeSpan)(((object)(m_privateObject.GetField("_cacheDuration")))));
+                return ((System.TimeSpan)(m_privateObject.GetField("_cacheDuration")));
             }
             set {
-                m_privateObject.SetField("_cacheDuration", ((object)(value)));
+                m_privateObject.SetField("_cacheDuration", value);
             }
         }
     }

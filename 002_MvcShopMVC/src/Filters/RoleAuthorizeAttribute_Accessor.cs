@@ -48,13 +48,13 @@ namespace MvcShop.MVC.Filters
         [Shadowing("OnAuthorization@1")]
         public void OnAuthorization(AuthorizationContext filterContext)
         {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(AuthorizationContext);
-            b[0] = filterContext;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(AuthorizationContext);
+            args[0] = filterContext;
             // This is an instance call on the wrapped object. Nothing is returned, so the filter's
             // outcome shows only in filterContext.
-            m_privateObject.Invoke("OnAuthorization", a, b);
+            m_privateObject.Invoke("OnAuthorization", types, args);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace MvcShop.MVC.Handlers {
     
     
     /// <summary>
-    ///This类型已包含用于访问 HandlerCacheItem 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
+    ///此类型已包含用于访问 HandlerCacheItem 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
     ///</summary>
     [ShadowingAttribute("MvcShop.MVC.Handlers.HandlerCacheItem")]
     public class HandlerCacheItem_Accessor : BaseShadow {
@@ -39,30 +39,30 @@ namespace MvcShop.MVC.Handlers {
         public string ETag {
             [ShadowingAttribute("get_ETag@0")]
             get {
-                Type[] a0 = new Type[0];
-                object[] a1 = new object[0];
+                Type[] types = new Type[0];
+                object[] args = new object[0];
                 // Invoking get_ETag runs the property's own logic. Comparing it with a direct read
                 // of _etag separates what the getter computes from what is stored.
-                return ((string)(m_privateObject.Invoke("get_ETag", a0, a1)));
+                return ((string)(m_privateObject.Invoke("get_ETag", types, args)));
             }
         }
         [ShadowingAttribute("Content")]
         public string Content {
             [ShadowingAttribute("get_Content@0")]
             get {
-                Type[] a0 = new Type[0];
-                object[] a1 = new object[0];
-                return ((string)(m_privateObject.Invoke("get_Content", a0, a1)));
+                Type[] types = new Type[0];
+                object[] args = new object[0];
+                return ((string)(m_privateObject.Invoke("get_Content", types, args)));
             }
             [ShadowingAttribute("set_Content@1")]
             set {
-                Type[] a0 = new Type[1];
-                object[] a1 = new object[1];
-                a0[0] = typeof(string);
-                a1[0] = value;
+                Type[] types = new Type[1];
+                object[] args = new object[1];
+                types[0] = typeof(string);
+                args[0] = value;
                 // The setter is invoked by its compiler-generated name, so any side effects of the
                 // real setter also run in tests.
-                m_privateObject.Invoke("set_Content", a0, a1);
+                m_privateObject.Invoke("set_Content", types, args);
             }
         }
         [ShadowingAttribute("_etag")]

@@ -3,8 +3,7 @@ namespace MvcShop.MVC.HtmlHelpers {
     
     
     /// <summary>
-    /// CategoryDisplay has a value__ field and the static members Edit and View, so the accessor
-    /// treats it the way an enum is laid out.
+    /// Shadow for the enum CategoryDisplay: its value__ field and its members Edit and View.
     /// </summary>
     [ShadowingAttribute("MvcShop.MVC.HtmlHelpers.CategoryDisplay")]
     public class CategoryDisplay_Accessor : Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow {

@@ -82,11 +82,11 @@ namespace MvcShop.MVC.HtmlHelpers {
         public System.Collections.Generic.IEnumerable<MvcShop.Models.Category> _rootCategory {
             get {
                 object value = m_privateObject.GetField("_rootCategory");
-                System.Type service = typeof(System.Collections.Generic.IEnumerable<MvcShop.Models.Category>);
+                System.Type fieldType = typeof(System.Collections.Generic.IEnumerable<MvcShop.Models.Category>);
                 // An interface type is never a subclass of BaseShadow, so for this field the test
                 // is false and the stored value is returned unwrapped.
-                if(service.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    System.Reflection.MethodInfo m = service.GetMethod("AttachShadow");
+                if(fieldType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    System.Reflection.MethodInfo m = fieldType.GetMethod("AttachShadow");
                     object[] parms = new object[1];
                     parms[0] = value;
                     value = m.Invoke(null, parms);

@@ -59,11 +59,11 @@ namespace MvcShop.MVC.HtmlHelpers
         [ShadowingAttribute("ThumbnailImg@2")]
         public static string ThumbnailImg(HtmlHelper helper, string imgPath)
         {
-            Type[] a = new Type[] { typeof(HtmlHelper), typeof(string) };
-            object[] b = new object[] { helper, imgPath };
+            Type[] types = new Type[] { typeof(HtmlHelper), typeof(string) };
+            object[] args = new object[] { helper, imgPath };
             // Extension methods are static, so they are called through the PrivateType and no
             // instance is needed.
-            return (string)m_privateType.InvokeStatic("ThumbnailImg", a, b);
+            return (string)m_privateType.InvokeStatic("ThumbnailImg", types, args);
         }
         /// <summary>
         ///ThumbnailImg 的测试访问器
@@ -73,9 +73,9 @@ namespace MvcShop.MVC.HtmlHelpers
         {
             // The three-type array keeps this call apart from the two-argument ThumbnailImg
             // overload.
-            Type[] a = new Type[] { typeof(HtmlHelper), typeof(string), typeof(string) };
-            object[] b = new object[] { helper, imgPath, productName };
-            return (string)m_privateType.InvokeStatic("ThumbnailImg", a, b);
+            Type[] types = new Type[] { typeof(HtmlHelper), typeof(string), typeof(string) };
+            object[] args = new object[] { helper, imgPath, productName };
+            return (string)m_privateType.InvokeStatic("ThumbnailImg", types, args);
         }
         /// <summary>
         ///OrdersStatus 的测试访问器
@@ -85,9 +85,9 @@ namespace MvcShop.MVC.HtmlHelpers
         {
             // Nullable<bool> is listed for each flag so null can be passed for any of them and
             // still match the signature.
-            Type[] a = new Type[] { typeof(HtmlHelper), typeof(Nullable<bool>), typeof(Nullable<bool>), typeof(Nullable<bool>), typeof(Nullable<bool>) };
-            object[] b = new object[] { helper, isInvalid, isActive, isSend, isPayment };
-            return (string)m_privateType.InvokeStatic("OrdersStatus", a, b);
+            Type[] types = new Type[] { typeof(HtmlHelper), typeof(Nullable<bool>), typeof(Nullable<bool>), typeof(Nullable<bool>), typeof(Nullable<bool>) };
+            object[] args = new object[] { helper, isInvalid, isActive, isSend, isPayment };
+            return (string)m_privateType.InvokeStatic("OrdersStatus", types, args);
         }
         /// <summary>
         ///GetDifference 的测试访问器
@@ -97,9 +97,9 @@ namespace MvcShop.MVC.HtmlHelpers
         {
             // The order of max then mim must match the target signature, since arguments are bound
             // by position.
-            Type[] a = new Type[] { typeof(HtmlHelper), typeof(Nullable<decimal>), typeof(Nullable<decimal>) };
-            object[] b = new object[] { helper, max, mim };
-            return (string)m_privateType.InvokeStatic("GetDifference", a, b);
+            Type[] types = new Type[] { typeof(HtmlHelper), typeof(Nullable<decimal>), typeof(Nullable<decimal>) };
+            object[] args = new object[] { helper, max, mim };
+            return (string)m_privateType.InvokeStatic("GetDifference", types, args);
         }
         /// <summary>
         ///GetDiscount 的测试访问器
@@ -107,9 +107,9 @@ namespace MvcShop.MVC.HtmlHelpers
         [ShadowingAttribute("GetDiscount@3")]
         public static string GetDiscount(HtmlHelper helper, Nullable<decimal> max, Nullable<decimal> mim)
         {
-            Type[] a = new Type[] { typeof(HtmlHelper), typeof(Nullable<decimal>), typeof(Nullable<decimal>) };
-            object[] b = new object[] { helper, max, mim };
-            return (string)m_privateType.InvokeStatic("GetDiscount", a, b);
+            Type[] types = new Type[] { typeof(HtmlHelper), typeof(Nullable<decimal>), typeof(Nullable<decimal>) };
+            object[] args = new object[] { helper, max, mim };
+            return (string)m_privateType.InvokeStatic("GetDiscount", types, args);
         }
         /// <summary>
         ///WriteOnlinePoll 的测试访问器
@@ -117,9 +117,9 @@ namespace MvcShop.MVC.HtmlHelpers
         [ShadowingAttribute("WriteOnlinePoll@3")]
         public static string WriteOnlinePoll(HtmlHelper helper, IEnumerable<PollOption> pollOptions, string selectmode)
         {
-            Type[] a = new Type[] { typeof(HtmlHelper), typeof(IEnumerable<PollOption>), typeof(string) };
-            object[] b = new object[] { helper, pollOptions, selectmode };
-            return (string)m_privateType.InvokeStatic("WriteOnlinePoll", a, b);
+            Type[] types = new Type[] { typeof(HtmlHelper), typeof(IEnumerable<PollOption>), typeof(string) };
+            object[] args = new object[] { helper, pollOptions, selectmode };
+            return (string)m_privateType.InvokeStatic("WriteOnlinePoll", types, args);
         }
         #endregion
     }

@@ -68,121 +68,121 @@ namespace MvcShop.MVC.HtmlHelpers
         {
             // The declared parameter types are passed alongside the values so that the lookup
             // settles on one exact overload and still resolves when an argument is null.
-            Type[] a = new Type[3];
-            object[] b = new object[3];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(string);
+            Type[] types = new Type[3];
+            object[] args = new object[3];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(string);
             // This type has to be stated. A null nums boxes to a plain null and a set one boxes to
             // a bare int, so neither value can name the Nullable<int> parameter.
-            a[2] = typeof(Nullable<System.Int32>);
-            b[0] = urlHelper;
-            b[1] = mark;
-            b[2] = nums;
+            types[2] = typeof(Nullable<System.Int32>);
+            args[0] = urlHelper;
+            args[1] = mark;
+            args[2] = nums;
             // The cast yields null when the helper returns null. Any non-string result throws
             // InvalidCastException here.
-            return (string)m_privateType.InvokeStatic("ToAds", a, b);
+            return (string)m_privateType.InvokeStatic("ToAds", types, args);
         }
 
         [Shadowing("BeginSearchForm@3")]
         public static string BeginSearchForm(UrlHelper helper, string actionName, string formId)
         {
-            Type[] a = new Type[3];
-            object[] b = new object[3];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(string);
-            a[2] = typeof(string);
-            b[0] = helper;
-            b[1] = actionName;
-            b[2] = formId;
-            return (string)m_privateType.InvokeStatic("BeginSearchForm", a, b);
+            Type[] types = new Type[3];
+            object[] args = new object[3];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(string);
+            types[2] = typeof(string);
+            args[0] = helper;
+            args[1] = actionName;
+            args[2] = formId;
+            return (string)m_privateType.InvokeStatic("BeginSearchForm", types, args);
         }
 
         [Shadowing("EndSearchForm@1")]
         public static string EndSearchForm(UrlHelper helper)
         {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(UrlHelper);
-            b[0] = helper;
-            return (string)m_privateType.InvokeStatic("EndSearchForm", a, b);
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(UrlHelper);
+            args[0] = helper;
+            return (string)m_privateType.InvokeStatic("EndSearchForm", types, args);
         }
 
         [Shadowing("WriteCategories@3")]
         public static string WriteCategories(UrlHelper urlHelper, IEnumerable<Category> rootCategory, CategoryDisplay display)
         {
-            Type[] a = new Type[3];
-            object[] b = new object[3];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(IEnumerable<Category>);
-            a[2] = typeof(CategoryDisplay);
-            b[0] = urlHelper;
-            b[1] = rootCategory;
-            b[2] = display;
-            return (string)m_privateType.InvokeStatic("WriteCategories", a, b);
+            Type[] types = new Type[3];
+            object[] args = new object[3];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(IEnumerable<Category>);
+            types[2] = typeof(CategoryDisplay);
+            args[0] = urlHelper;
+            args[1] = rootCategory;
+            args[2] = display;
+            return (string)m_privateType.InvokeStatic("WriteCategories", types, args);
         }
 
         [Shadowing("ToCategoriesUpArrowLink@2")]
         public static string ToCategoriesUpArrowLink(UrlHelper urlHelper, int id)
         {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            b[0] = urlHelper;
-            b[1] = id;
-            return (string)m_privateType.InvokeStatic("ToCategoriesUpArrowLink", a, b);
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            args[0] = urlHelper;
+            args[1] = id;
+            return (string)m_privateType.InvokeStatic("ToCategoriesUpArrowLink", types, args);
         }
 
         [Shadowing("ToCategoriesDownArrowLink@2")]
         public static string ToCategoriesDownArrowLink(UrlHelper urlHelper, int id)
         {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            b[0] = urlHelper;
-            b[1] = id;
-            return (string)m_privateType.InvokeStatic("ToCategoriesDownArrowLink", a, b);
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            args[0] = urlHelper;
+            args[1] = id;
+            return (string)m_privateType.InvokeStatic("ToCategoriesDownArrowLink", types, args);
         }
 
         [Shadowing("ToUsersHome@1")]
         public static string ToUsersHome(UrlHelper urlHelper)
         {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(UrlHelper);
-            b[0] = urlHelper;
-            return (string)m_privateType.InvokeStatic("ToUsersHome", a, b);
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(UrlHelper);
+            args[0] = urlHelper;
+            return (string)m_privateType.InvokeStatic("ToUsersHome", types, args);
         }
 
         [Shadowing("ToLogOn@1")]
         public static string ToLogOn(UrlHelper urlHelper)
         {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(UrlHelper);
-            b[0] = urlHelper;
-            return (string)m_privateType.InvokeStatic("ToLogOn", a, b);
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(UrlHelper);
+            args[0] = urlHelper;
+            return (string)m_privateType.InvokeStatic("ToLogOn", types, args);
         }
 
         [Shadowing("ToLogOff@1")]
         public static string ToLogOff(UrlHelper urlHelper)
         {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(UrlHelper);
-            b[0] = urlHelper;
-            return (string)m_privateType.InvokeStatic("ToLogOff", a, b);
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(UrlHelper);
+            args[0] = urlHelper;
+            return (string)m_privateType.InvokeStatic("ToLogOff", types, args);
         }
 
         [Shadowing("ToHome@1")]
         public static string ToHome(UrlHelper urlHelper)
         {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(UrlHelper);
-            b[0] = urlHelper;
-            return (string)m_privateType.InvokeStatic("ToHome", a, b);
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(UrlHelper);
+            args[0] = urlHelper;
+            return (string)m_privateType.InvokeStatic("ToHome", types, args);
         }
 
         /// <summary>
@@ -192,75 +192,75 @@ namespace MvcShop.MVC.HtmlHelpers
         [Shadowing("ToHome@2")]
         public static string ToHome(UrlHelper urlHelper, string actionName)
         {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(string);
-            b[0] = urlHelper;
-            b[1] = actionName;
-            return (string)m_privateType.InvokeStatic("ToHome", a, b);
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(string);
+            args[0] = urlHelper;
+            args[1] = actionName;
+            return (string)m_privateType.InvokeStatic("ToHome", types, args);
         }
 
         [Shadowing("ToListProduct@2")]
         public static string ToListProduct(UrlHelper urlHelper, int GategoryId)
         {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            b[0] = urlHelper;
-            b[1] = GategoryId;
-            return (string)m_privateType.InvokeStatic("ToListProduct", a, b);
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            args[0] = urlHelper;
+            args[1] = GategoryId;
+            return (string)m_privateType.InvokeStatic("ToListProduct", types, args);
         }
 
         [Shadowing("ToProduct@3")]
         public static string ToProduct(UrlHelper urlHelper, int GategoryId, int ProductId)
         {
-            Type[] a = new Type[3];
-            object[] b = new object[3];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            a[2] = typeof(int);
-            b[0] = urlHelper;
-            b[1] = GategoryId;
-            b[2] = ProductId;
-            return (string)m_privateType.InvokeStatic("ToProduct", a, b);
+            Type[] types = new Type[3];
+            object[] args = new object[3];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            types[2] = typeof(int);
+            args[0] = urlHelper;
+            args[1] = GategoryId;
+            args[2] = ProductId;
+            return (string)m_privateType.InvokeStatic("ToProduct", types, args);
         }
 
         [Shadowing("ToUserRemark@2")]
         public static string ToUserRemark(UrlHelper urlHelper, int productId)
         {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            b[0] = urlHelper;
-            b[1] = productId;
-            return (string)m_privateType.InvokeStatic("ToUserRemark", a, b);
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            args[0] = urlHelper;
+            args[1] = productId;
+            return (string)m_privateType.InvokeStatic("ToUserRemark", types, args);
         }
 
         [Shadowing("ToAddRemark@2")]
         public static string ToAddRemark(UrlHelper urlHelper, int productId)
         {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            b[0] = urlHelper;
-            b[1] = productId;
-            return (string)m_privateType.InvokeStatic("ToAddRemark", a, b);
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            args[0] = urlHelper;
+            args[1] = productId;
+            return (string)m_privateType.InvokeStatic("ToAddRemark", types, args);
         }
 
         [Shadowing("ToAddConsultative@2")]
         public static string ToAddConsultative(UrlHelper urlHelper, int productId)
         {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            b[0] = urlHelper;
-            b[1] = productId;
-            return (string)m_privateType.InvokeStatic("ToAddConsultative", a, b);
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            args[0] = urlHelper;
+            args[1] = productId;
+            return (string)m_privateType.InvokeStatic("ToAddConsultative", types, args);
         }
 
         /// <summary>
@@ -270,15 +270,15 @@ namespace MvcShop.MVC.HtmlHelpers
         [Shadowing("ToShoppingCart@3")]
         public static string ToShoppingCart(UrlHelper urlHelper, int productId, Nullable<System.Int32> qua)
         {
-            Type[] a = new Type[3];
-            object[] b = new object[3];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            a[2] = typeof(Nullable<System.Int32>);
-            b[0] = urlHelper;
-            b[1] = productId;
-            b[2] = qua;
-            return (string)m_privateType.InvokeStatic("ToShoppingCart", a, b);
+            Type[] types = new Type[3];
+            object[] args = new object[3];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            types[2] = typeof(Nullable<System.Int32>);
+            args[0] = urlHelper;
+            args[1] = productId;
+            args[2] = qua;
+            return (string)m_privateType.InvokeStatic("ToShoppingCart", types, args);
         }
 
         /// <summary>
@@ -288,59 +288,59 @@ namespace MvcShop.MVC.HtmlHelpers
         [Shadowing("ToShoppingCart@1")]
         public static string ToShoppingCart(UrlHelper urlHelper)
         {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(UrlHelper);
-            b[0] = urlHelper;
-            return (string)m_privateType.InvokeStatic("ToShoppingCart", a, b);
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(UrlHelper);
+            args[0] = urlHelper;
+            return (string)m_privateType.InvokeStatic("ToShoppingCart", types, args);
         }
 
         [Shadowing("ToDelShoppingCart@2")]
         public static string ToDelShoppingCart(UrlHelper urlHelper, int productId)
         {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            b[0] = urlHelper;
-            b[1] = productId;
-            return (string)m_privateType.InvokeStatic("ToDelShoppingCart", a, b);
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            args[0] = urlHelper;
+            args[1] = productId;
+            return (string)m_privateType.InvokeStatic("ToDelShoppingCart", types, args);
         }
 
         [Shadowing("ToDelAllShoppingCart@1")]
         public static string ToDelAllShoppingCart(UrlHelper urlHelper)
         {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(UrlHelper);
-            b[0] = urlHelper;
-            return (string)m_privateType.InvokeStatic("ToDelAllShoppingCart", a, b);
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(UrlHelper);
+            args[0] = urlHelper;
+            return (string)m_privateType.InvokeStatic("ToDelAllShoppingCart", types, args);
         }
 
         [Shadowing("ToNews@3")]
         public static string ToNews(UrlHelper urlHelper, int NewsId, DateTime Date)
         {
-            Type[] a = new Type[3];
-            object[] b = new object[3];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            a[2] = typeof(DateTime);
-            b[0] = urlHelper;
-            b[1] = NewsId;
-            b[2] = Date;
-            return (string)m_privateType.InvokeStatic("ToNews", a, b);
+            Type[] types = new Type[3];
+            object[] args = new object[3];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            types[2] = typeof(DateTime);
+            args[0] = urlHelper;
+            args[1] = NewsId;
+            args[2] = Date;
+            return (string)m_privateType.InvokeStatic("ToNews", types, args);
         }
 
         [Shadowing("ToFavorites@2")]
         public static string ToFavorites(UrlHelper urlHelper, int productId)
         {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(UrlHelper);
-            a[1] = typeof(int);
-            b[0] = urlHelper;
-            b[1] = productId;
-            return (string)m_privateType.InvokeStatic("ToFavorites", a, b);
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(UrlHelper);
+            types[1] = typeof(int);
+            args[0] = urlHelper;
+            args[1] = productId;
+            return (string)m_privateType.InvokeStatic("ToFavorites", types, args);
         }
     }
 }

@@ -89,9 +89,8 @@ namespace MvcShop.MVC.IoC
             args[1] = controllerType;
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("GetControllerInstance", argTypes, args);
             // A null result passes through the cast unchanged.
-            return ((System.Web.Mvc.IController)(objReturn));
+            return ((System.Web.Mvc.IController)(m_privateObject.Invoke("GetControllerInstance", argTypes, args)));
         }
         
         /// <summary>

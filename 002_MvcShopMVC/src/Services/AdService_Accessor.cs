@@ -80,12 +80,12 @@ namespace MvcShop.MVC.Services
         public IEnumerable<Ads> _adsProvider {
             get {
                 object ret = m_privateObject.GetField("_adsProvider") ;
-                Type t0 = typeof(IEnumerable<Ads>);
+                Type fieldType = typeof(IEnumerable<Ads>);
                 // The raw value would be wrapped through AttachShadow only if the declared field
                 // type were itself an accessor. Otherwise it is returned as it is.
-                if (t0.IsSubclassOf((typeof(BaseShadow))))
+                if (fieldType.IsSubclassOf((typeof(BaseShadow))))
                 {
-                    MethodInfo m = t0.GetMethod("AttachShadow");
+                    MethodInfo m = fieldType.GetMethod("AttachShadow");
                     return (IEnumerable<Ads>)(m.Invoke(null, new object[] { ret }));
                 }
                 return (IEnumerable<Ads>)ret;
@@ -104,10 +104,10 @@ namespace MvcShop.MVC.Services
         public IEnumerable<AdPosition> _adPProvider {
             get {
                 object ret = m_privateObject.GetField("_adPProvider") ;
-                Type t0 = typeof(IEnumerable<AdPosition>);
-                if (t0.IsSubclassOf((typeof(BaseShadow))))
+                Type fieldType = typeof(IEnumerable<AdPosition>);
+                if (fieldType.IsSubclassOf((typeof(BaseShadow))))
                 {
-                    MethodInfo m = t0.GetMethod("AttachShadow");
+                    MethodInfo m = fieldType.GetMethod("AttachShadow");
                     return (IEnumerable<AdPosition>)(m.Invoke(null, new object[] { ret }));
                 }
                 return (IEnumerable<AdPosition>)ret;

@@ -41,7 +41,7 @@ namespace MvcShop.MVC.Services {
             types[0] = typeof(string);
             args[0] = keyWord;
             // The result is cast straight to string[]; a null return passes through as null.
-            return ((string[])(((object)(m_privateType.InvokeStatic("Handle", types, args)))));
+            return ((string[])(m_privateType.InvokeStatic("Handle", types, args)));
         }
     }
     
@@ -80,7 +80,7 @@ namespace MvcShop.MVC.Services {
                 object[] args = new object[0];
                 // The property is reached through its compiled getter name, so renaming the
                 // property breaks this lookup.
-                return ((MvcShop.Models.LorviZaEntities1)(((object)(m_privateType.InvokeStatic("get_Service", types, args)))));
+                return ((MvcShop.Models.LorviZaEntities1)(m_privateType.InvokeStatic("get_Service", types, args)));
             }
         }
         
@@ -90,7 +90,7 @@ namespace MvcShop.MVC.Services {
             get {
                 Type[] types = new Type[0];
                 object[] args = new object[0];
-                return ((MvcShop.Core.Architecture.Cache.IMsCache)(((object)(m_privateType.InvokeStatic("get_MsCache", types, args)))));
+                return ((MvcShop.Core.Architecture.Cache.IMsCache)(m_privateType.InvokeStatic("get_MsCache", types, args)));
             }
         }
         
@@ -110,7 +110,7 @@ namespace MvcShop.MVC.Services {
             args[2] = actionName;
             // Unboxing to bool throws if the target method ever returns something other than a
             // bool.
-            return ((bool)(((object)(m_privateType.InvokeStatic("IsAllowed", types, args)))));
+            return ((bool)(m_privateType.InvokeStatic("IsAllowed", types, args)));
         }
         
         [ShadowingAttribute("isAllowed@2")]
@@ -121,7 +121,7 @@ namespace MvcShop.MVC.Services {
             types[1] = typeof(MvcShop.Models.ControllerAction);
             args[0] = role;
             args[1] = controllerAction;
-            return ((bool)(((object)(m_privateType.InvokeStatic("isAllowed", types, args)))));
+            return ((bool)(m_privateType.InvokeStatic("isAllowed", types, args)));
         }
     }
 }

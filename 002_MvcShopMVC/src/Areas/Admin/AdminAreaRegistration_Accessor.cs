@@ -52,7 +52,7 @@ namespace MvcShop.MVC.Areas.Admin
         /// <summary>
         ///承载对象的访问器
         ///</summary>
-        public static new AdminAreaRegistration_Accessor AttachShadow(object instance) {
+        public static AdminAreaRegistration_Accessor AttachShadow(object instance) {
             return new AdminAreaRegistration_Accessor(new PrivateObject(instance, m_privateType));
         }
         
@@ -66,8 +66,7 @@ namespace MvcShop.MVC.Areas.Admin
                         };
                 Type[] types = new Type[] {
                         };
-                object ret = m_privateObject.Invoke("get_AreaName", types, paramArray);
-                return ((string)(ret));
+                return ((string)(m_privateObject.Invoke("get_AreaName", types, paramArray)));
             }
         }
         

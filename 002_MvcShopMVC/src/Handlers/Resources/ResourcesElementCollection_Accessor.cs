@@ -61,11 +61,10 @@ namespace MvcShop.MVC.Handlers.Resources
             [ShadowingAttribute("get_Item@1")]
             get
             {
-                Type[] a = new Type[] { typeof(string) };
-                object[] b = new object[] { name };
-                // The indexer is reached through its compiled getter name get_Item, so a test can
-                // read an element by name without the public indexer.
-                return (ResourcesElement)m_privateObject.Invoke("get_Item", a, b);
+                Type[] types = new Type[] { typeof(string) };
+                object[] args = new object[] { name };
+                // The indexer is invoked through its compiled getter name, get_Item.
+                return (ResourcesElement)m_privateObject.Invoke("get_Item", types, args);
             }
 
         }
@@ -76,11 +75,9 @@ namespace MvcShop.MVC.Handlers.Resources
         [ShadowingAttribute("Add@1")]
         public void Add(ResourcesElement element)
         {
-            Type[] a = new Type[] { typeof(ResourcesElement) };
-            object[] b = new object[] { element };
-            // Add is called through reflection because it is not reachable from the test assembly
-            // directly.
-            m_privateObject.Invoke("Add", a, b);
+            Type[] types = new Type[] { typeof(ResourcesElement) };
+            object[] args = new object[] { element };
+            m_privateObject.Invoke("Add", types, args);
         }
 
         /// <summary>
@@ -89,11 +86,11 @@ namespace MvcShop.MVC.Handlers.Resources
         [ShadowingAttribute("CreateNewElement@0")]
         public global::System.Configuration.ConfigurationElement CreateNewElement()
         {
-            Type[] a = new Type[] { };
-            object[] b = new object[] { };
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
             // CreateNewElement is invoked directly so a test can inspect the element the
             // collection would make for a new configuration entry.
-            return (ConfigurationElement)m_privateObject.Invoke("CreateNewElement", a, b);
+            return (ConfigurationElement)m_privateObject.Invoke("CreateNewElement", types, args);
         }
         #endregion
     }

@@ -60,20 +60,20 @@ namespace MvcShop.MVC.Handlers.Resources
             [ShadowingAttribute("get_Name@0")]
             get
             {
-                Type[] a = new Type[] { };
-                object[] b = new object[] { };
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
                 // Properties are reached through their compiled accessor names get_ and set_;
                 // renaming a property in the element breaks these only at run time.
-                return (string)m_privateObject.Invoke("get_Name", a, b);
+                return (string)m_privateObject.Invoke("get_Name", types, args);
             }
             [ShadowingAttribute("set_Name@1")]
             set
             {
-                Type[] a = new Type[] { typeof(string) };
-                object[] b = new object[] { value };
+                Type[] types = new Type[] { typeof(string) };
+                object[] args = new object[] { value };
                 // The setter goes through set_Name, so any checks the element's own setter makes
                 // still apply.
-                m_privateObject.Invoke("set_Name", a, b);
+                m_privateObject.Invoke("set_Name", types, args);
             }
         }
 
@@ -86,16 +86,16 @@ namespace MvcShop.MVC.Handlers.Resources
             [ShadowingAttribute("get_ContentType@0")]
             get
             {
-                Type[] a = new Type[] { };
-                object[] b = new object[] { };
-                return (string)m_privateObject.Invoke("get_ContentType", a, b);
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
+                return (string)m_privateObject.Invoke("get_ContentType", types, args);
             }
             [ShadowingAttribute("set_ContentType@1")]
             set
             {
-                Type[] a = new Type[] { typeof(string) };
-                object[] b = new object[] { value };
-                m_privateObject.Invoke("set_ContentType", a, b);
+                Type[] types = new Type[] { typeof(string) };
+                object[] args = new object[] { value };
+                m_privateObject.Invoke("set_ContentType", types, args);
             }
         }
 
@@ -108,20 +108,20 @@ namespace MvcShop.MVC.Handlers.Resources
             [ShadowingAttribute("get_Compress@0")]
             get
             {
-                Type[] a = new Type[] { };
-                object[] b = new object[] { };
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
                 // The result is unboxed to bool; if the property's type changes, this cast throws
                 // at run time.
-                return (bool)m_privateObject.Invoke("get_Compress", a, b);
+                return (bool)m_privateObject.Invoke("get_Compress", types, args);
             }
             [ShadowingAttribute("set_Compress@1")]
             set
             {
-                Type[] a = new Type[] { typeof(bool) };
+                Type[] types = new Type[] { typeof(bool) };
                 // The bool type in the array must match the setter's parameter type exactly or the
                 // method is not found.
-                object[] b = new object[] { value };
-                m_privateObject.Invoke("set_Compress", a, b);
+                object[] args = new object[] { value };
+                m_privateObject.Invoke("set_Compress", types, args);
             }
         }
 
@@ -134,16 +134,16 @@ namespace MvcShop.MVC.Handlers.Resources
             [ShadowingAttribute("get_GenerateETag@0")]
             get
             {
-                Type[] a = new Type[] { };
-                object[] b = new object[] { };
-                return (bool)m_privateObject.Invoke("get_GenerateETag", a, b);
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
+                return (bool)m_privateObject.Invoke("get_GenerateETag", types, args);
             }
             [ShadowingAttribute("set_GenerateETag@1")]
             set
             {
-                Type[] a = new Type[] { typeof(bool) };
-                object[] b = new object[] { value };
-                m_privateObject.Invoke("set_GenerateETag", a, b);
+                Type[] types = new Type[] { typeof(bool) };
+                object[] args = new object[] { value };
+                m_privateObject.Invoke("set_GenerateETag", types, args);
             }
         }
 
@@ -156,16 +156,16 @@ namespace MvcShop.MVC.Handlers.Resources
             [ShadowingAttribute("get_Version@0")]
             get
             {
-                Type[] a = new Type[] { };
-                object[] b = new object[] { };
-                return (string)m_privateObject.Invoke("get_Version", a, b);
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
+                return (string)m_privateObject.Invoke("get_Version", types, args);
             }
             [ShadowingAttribute("set_Version@1")]
             set
             {
-                Type[] a = new Type[] { typeof(string) };
-                object[] b = new object[] { value };
-                m_privateObject.Invoke("set_Version", a, b);
+                Type[] types = new Type[] { typeof(string) };
+                object[] args = new object[] { value };
+                m_privateObject.Invoke("set_Version", types, args);
             }
         }
 
@@ -178,20 +178,20 @@ namespace MvcShop.MVC.Handlers.Resources
             [ShadowingAttribute("get_CacheDurationInDays@0")]
             get
             {
-                Type[] a = new Type[] { };
-                object[] b = new object[] { };
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
                 // Unboxing needs the exact type, so the property must stay float; a double or
                 // decimal value makes this cast throw.
-                return (float)m_privateObject.Invoke("get_CacheDurationInDays", a, b);
+                return (float)m_privateObject.Invoke("get_CacheDurationInDays", types, args);
             }
             [ShadowingAttribute("set_CacheDurationInDays@1")]
             set
             {
                 // typeof(float) must match the setter's parameter type, so a change to the
                 // property's type must be mirrored here.
-                Type[] a = new Type[] { typeof(float) };
-                object[] b = new object[] { value };
-                m_privateObject.Invoke("set_CacheDurationInDays", a, b);
+                Type[] types = new Type[] { typeof(float) };
+                object[] args = new object[] { value };
+                m_privateObject.Invoke("set_CacheDurationInDays", types, args);
             }
         }
 
@@ -204,16 +204,16 @@ namespace MvcShop.MVC.Handlers.Resources
             [ShadowingAttribute("get_Directory@0")]
             get
             {
-                Type[] a = new Type[] { };
-                object[] b = new object[] { };
-                return (string)m_privateObject.Invoke("get_Directory", a, b);
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
+                return (string)m_privateObject.Invoke("get_Directory", types, args);
             }
             [ShadowingAttribute("set_Directory@1")]
             set
             {
-                Type[] a = new Type[] { typeof(string) };
-                object[] b = new object[] { value };
-                m_privateObject.Invoke("set_Directory", a, b);
+                Type[] types = new Type[] { typeof(string) };
+                object[] args = new object[] { value };
+                m_privateObject.Invoke("set_Directory", types, args);
             }
         }
 
@@ -226,16 +226,16 @@ namespace MvcShop.MVC.Handlers.Resources
             [ShadowingAttribute("get_Files@0")]
             get
             {
-                Type[] a = new Type[] { };
-                object[] b = new object[] { };
-                return (string)m_privateObject.Invoke("get_Files", a, b);
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
+                return (string)m_privateObject.Invoke("get_Files", types, args);
             }
             [ShadowingAttribute("set_Files@1")]
             set
             {
-                Type[] a = new Type[] { typeof(string) };
-                object[] b = new object[] { value };
-                m_privateObject.Invoke("set_Files", a, b);
+                Type[] types = new Type[] { typeof(string) };
+                object[] args = new object[] { value };
+                m_privateObject.Invoke("set_Files", types, args);
             }
         }
         #endregion

@@ -70,7 +70,7 @@ namespace MvcShop.MVC.Handlers.Resources
             args[1] = setting;
             object result = m_privateObject.Invoke("GetResources", parameterTypes, args);
             // A null result stays null instead of being wrapped, so callers must check for null.
-            return ((MvcShop.MVC.Handlers.HandlerCacheItem_Accessor)((result == null) ? null : MvcShop.MVC.Handlers.HandlerCacheItem_Accessor.AttachShadow(result)));
+            return (result == null) ? null : MvcShop.MVC.Handlers.HandlerCacheItem_Accessor.AttachShadow(result);
         }
         
         [ShadowingAttribute(@"configuration")]

@@ -7,7 +7,7 @@ namespace MvcShop.MVC.Handlers.Resources {
     
     
     /// <summary>
-    ///This类型已包含用于访问 ResourcesSettingsSection 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
+    ///此类型已包含用于访问 ResourcesSettingsSection 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
     ///</summary>
     [ShadowingAttribute("MvcShop.MVC.Handlers.Resources.ResourcesSettingsSection")]
     public class ResourcesSettingsSection_Accessor : BaseShadow {
@@ -40,89 +40,85 @@ namespace MvcShop.MVC.Handlers.Resources {
         public bool Compress {
             [ShadowingAttribute("get_Compress@0")]
             get {
-                Type[] a0 = new Type[0];
-                object[] a1 = new object[0];
+                Type[] types = new Type[0];
+                object[] args = new object[0];
                 // The getter returns a boxed bool. Unboxing it to bool throws if the real property
                 // has any other type.
-                return ((bool)(m_privateObject.Invoke("get_Compress", a0, a1)));
+                return ((bool)(m_privateObject.Invoke("get_Compress", types, args)));
             }
             [ShadowingAttribute("set_Compress@1")]
             set {
-                Type[] a0 = new Type[1];
-                object[] a1 = new object[1];
+                Type[] types = new Type[1];
+                object[] args = new object[1];
                 // The value type is declared so that reflection can bind set_Compress by its
                 // signature.
-                a0[0] = typeof(bool);
-                a1[0] = value;
-                m_privateObject.Invoke("set_Compress", a0, a1);
+                types[0] = typeof(bool);
+                args[0] = value;
+                m_privateObject.Invoke("set_Compress", types, args);
             }
         }
         [ShadowingAttribute("GenerateETag")]
         public bool GenerateETag {
             [ShadowingAttribute("get_GenerateETag@0")]
             get {
-                Type[] a0 = new Type[0];
-                object[] a1 = new object[0];
-                return ((bool)(m_privateObject.Invoke("get_GenerateETag", a0, a1)));
+                Type[] types = new Type[0];
+                object[] args = new object[0];
+                return ((bool)(m_privateObject.Invoke("get_GenerateETag", types, args)));
             }
             [ShadowingAttribute("set_GenerateETag@1")]
             set {
-                Type[] a0 = new Type[1];
-                object[] a1 = new object[1];
-                a0[0] = typeof(bool);
-                a1[0] = value;
-                m_privateObject.Invoke("set_GenerateETag", a0, a1);
+                Type[] types = new Type[1];
+                object[] args = new object[1];
+                types[0] = typeof(bool);
+                args[0] = value;
+                m_privateObject.Invoke("set_GenerateETag", types, args);
             }
         }
         [ShadowingAttribute("CacheDurationInDays")]
         public float CacheDurationInDays {
             [ShadowingAttribute("get_CacheDurationInDays@0")]
             get {
-                Type[] a0 = new Type[0];
-                object[] a1 = new object[0];
+                Type[] types = new Type[0];
+                object[] args = new object[0];
                 // The unboxing cast needs the property to be exactly float. A double-typed
                 // property would throw here even if its value fits in a float.
-                return ((float)(m_privateObject.Invoke("get_CacheDurationInDays", a0, a1)));
+                return ((float)(m_privateObject.Invoke("get_CacheDurationInDays", types, args)));
             }
             [ShadowingAttribute("set_CacheDurationInDays@1")]
             set {
-                Type[] a0 = new Type[1];
-                object[] a1 = new object[1];
-                a0[0] = typeof(float);
-                a1[0] = value;
-                m_privateObject.Invoke("set_CacheDurationInDays", a0, a1);
+                Type[] types = new Type[1];
+                object[] args = new object[1];
+                types[0] = typeof(float);
+                args[0] = value;
+                m_privateObject.Invoke("set_CacheDurationInDays", types, args);
             }
         }
         [ShadowingAttribute("Version")]
         public string Version {
             [ShadowingAttribute("get_Version@0")]
             get {
-                Type[] a0 = new Type[0];
-                object[] a1 = new object[0];
-                return ((string)(m_privateObject.Invoke("get_Version", a0, a1)));
+                Type[] types = new Type[0];
+                object[] args = new object[0];
+                return ((string)(m_privateObject.Invoke("get_Version", types, args)));
             }
             [ShadowingAttribute("set_Version@1")]
             set {
-                Type[] a0 = new Type[1];
-                object[] a1 = new object[1];
-                a0[0] = typeof(string);
-                a1[0] = value;
-                m_privateObject.Invoke("set_Version", a0, a1);
+                Type[] types = new Type[1];
+                object[] args = new object[1];
+                types[0] = typeof(string);
+                args[0] = value;
+                m_privateObject.Invoke("set_Version", types, args);
             }
         }
-        /// <summary>
-        /// The doubled "s" is part of the real member's name. The string passed to Invoke must
-        /// match it exactly, or no method is found.
-        /// </summary>
         [ShadowingAttribute("Resourcess")]
         public ResourcesElementCollection Resourcess {
             [ShadowingAttribute("get_Resourcess@0")]
             get {
-                Type[] a0 = new Type[0];
-                object[] a1 = new object[0];
+                Type[] types = new Type[0];
+                object[] args = new object[0];
                 // Only a getter is shadowed, so tests can read the collection but cannot replace
                 // it through this accessor.
-                return ((ResourcesElementCollection)(m_privateObject.Invoke("get_Resourcess", a0, a1)));
+                return ((ResourcesElementCollection)(m_privateObject.Invoke("get_Resourcess", types, args)));
             }
         }
         [ShadowingAttribute("SectionName")]

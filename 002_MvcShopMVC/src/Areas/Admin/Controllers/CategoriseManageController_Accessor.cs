@@ -68,15 +68,15 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             {
                 // The field is read by name through reflection; renaming the field (spelling
                 // included) in the controller breaks this only when a test runs.
-                object a = m_privateObject.GetField("_categoryReopsitory");
-                Type b = typeof(ICategoryRepository<Category>);
+                object fieldValue = m_privateObject.GetField("_categoryReopsitory");
+                Type fieldType = typeof(ICategoryRepository<Category>);
                 // An interface type is never a subclass of BaseShadow, so this branch does not run
                 // and the raw repository object is returned.
-                if (b.IsSubclassOf(typeof(BaseShadow)))
+                if (fieldType.IsSubclassOf(typeof(BaseShadow)))
                 {
-                    return (ICategoryRepository<Category>)b.GetMethod("AttachShadow").Invoke(null, new Object[] { a });
+                    return (ICategoryRepository<Category>)fieldType.GetMethod("AttachShadow").Invoke(null, new Object[] { fieldValue });
                 }
-                return (ICategoryRepository<Category>)a;
+                return (ICategoryRepository<Category>)fieldValue;
             }
             set
             {
@@ -112,9 +112,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         {
             // Empty type and argument arrays select the parameterless overload; the array of types
             // is what tells the overloads with the same name apart.
-            Type[] a = new Type[] { };
-            object[] b = new object[] { };
-            return (ActionResult)m_privateObject.Invoke("ManageCategory", a, b);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (ActionResult)m_privateObject.Invoke("ManageCategory", types, args);
         }
         /// <summary>
         ///Edit 的测试访问器
@@ -124,9 +124,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         {
             // Edit has two overloads, so the parameter types must be passed for reflection to
             // choose the int one rather than the Category one.
-            Type[] a = new Type[] { typeof(int) };
-            object[] b = new object[] { id };
-            return (ActionResult)m_privateObject.Invoke("Edit", a, b);
+            Type[] types = new Type[] { typeof(int) };
+            object[] args = new object[] { id };
+            return (ActionResult)m_privateObject.Invoke("Edit", types, args);
         }
         /// <summary>
         ///Edit 的测试访问器
@@ -136,9 +136,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         {
             // Same name as the int overload; typeof(Category) picks this one, and a null category
             // still binds because the types are given explicitly.
-            Type[] a = new Type[] { typeof(Category) };
-            object[] b = new object[] { category };
-            return (ActionResult)m_privateObject.Invoke("Edit", a, b);
+            Type[] types = new Type[] { typeof(Category) };
+            object[] args = new object[] { category };
+            return (ActionResult)m_privateObject.Invoke("Edit", types, args);
         }
         /// <summary>
         ///MoveUp 的测试访问器
@@ -146,9 +146,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         [ShadowingAttribute("MoveUp@1")]
         public ActionResult MoveUp(int id)
         {
-            Type[] a = new Type[] { typeof(int) };
-            object[] b = new object[] { id };
-            return (ActionResult)m_privateObject.Invoke("MoveUp", a, b);
+            Type[] types = new Type[] { typeof(int) };
+            object[] args = new object[] { id };
+            return (ActionResult)m_privateObject.Invoke("MoveUp", types, args);
         }
         /// <summary>
         ///MoveDown 的测试访问器
@@ -156,9 +156,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         [ShadowingAttribute("MoveDown@1")]
         public ActionResult MoveDown(int id)
         {
-            Type[] a = new Type[] { typeof(int) };
-            object[] b = new object[] { id };
-            return (ActionResult)m_privateObject.Invoke("MoveDown", a, b);
+            Type[] types = new Type[] { typeof(int) };
+            object[] args = new object[] { id };
+            return (ActionResult)m_privateObject.Invoke("MoveDown", types, args);
         }
         /// <summary>
         ///CreateNew 的测试访问器
@@ -166,9 +166,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         [ShadowingAttribute("CreateNew@0")]
         public ActionResult CreateNew()
         {
-            Type[] a = new Type[] { };
-            object[] b = new object[] { };
-            return (ActionResult)m_privateObject.Invoke("CreateNew", a, b);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (ActionResult)m_privateObject.Invoke("CreateNew", types, args);
         }
         /// <summary>
         ///CreateNew 的测试访问器
@@ -178,9 +178,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         {
             // With the type list given, a null category still binds to this overload instead of
             // the parameterless CreateNew.
-            Type[] a = new Type[] { typeof(Category) };
-            object[] b = new object[] { category };
-            return (ActionResult)m_privateObject.Invoke("CreateNew", a, b);
+            Type[] types = new Type[] { typeof(Category) };
+            object[] args = new object[] { category };
+            return (ActionResult)m_privateObject.Invoke("CreateNew", types, args);
         }
         /// <summary>
         ///Delete 的测试访问器
@@ -188,9 +188,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         [ShadowingAttribute("Delete@1")]
         public ActionResult Delete(int id)
         {
-            Type[] a = new Type[] { typeof(int) };
-            object[] b = new object[] { id };
-            return (ActionResult)m_privateObject.Invoke("Delete", a, b);
+            Type[] types = new Type[] { typeof(int) };
+            object[] args = new object[] { id };
+            return (ActionResult)m_privateObject.Invoke("Delete", types, args);
         }
         /// <summary>
         ///GetCategoryJson 的测试访问器
@@ -198,9 +198,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         [ShadowingAttribute("GetCategoryJson@1")]
         public ActionResult GetCategoryJson(int id)
         {
-            Type[] a = new Type[] { typeof(int) };
-            object[] b = new object[] { id };
-            return (ActionResult)m_privateObject.Invoke("GetCategoryJson", a, b);
+            Type[] types = new Type[] { typeof(int) };
+            object[] args = new object[] { id };
+            return (ActionResult)m_privateObject.Invoke("GetCategoryJson", types, args);
         }
         /// <summary>
         ///EditCategoryView 的测试访问器
@@ -208,9 +208,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         [ShadowingAttribute("EditCategoryView@1")]
         public ProductsViewData EditCategoryView(Category category)
         {
-            Type[] a = new Type[] { typeof(Category) };
-            object[] b = new object[] { category };
-            return (ProductsViewData)m_privateObject.Invoke("EditCategoryView", a, b);
+            Type[] types = new Type[] { typeof(Category) };
+            object[] args = new object[] { category };
+            return (ProductsViewData)m_privateObject.Invoke("EditCategoryView", types, args);
         }
         /// <summary>
         ///Del 的测试访问器
@@ -218,11 +218,11 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         [ShadowingAttribute("Del@1")]
         public void Del(int id)
         {
-            Type[] a = new Type[] { typeof(int) };
-            object[] b = new object[] { id };
+            Type[] types = new Type[] { typeof(int) };
+            object[] args = new object[] { id };
             // Any exception from Del reaches the test wrapped by the reflection call rather than
             // as the original exception.
-            m_privateObject.Invoke("Del", a, b);
+            m_privateObject.Invoke("Del", types, args);
         }
         #endregion
     }

@@ -12,7 +12,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
     
     
     /// <summary>
-    ///This类型已包含用于访问 GeneralUsersManageController 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
+    ///此类型已包含用于访问 GeneralUsersManageController 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
     ///</summary>
     [ShadowingAttribute("MvcShop.MVC.Areas.Admin.Controllers.GeneralUsersManageController")]
     public class GeneralUsersManageController_Accessor : BaseShadow {
@@ -52,87 +52,87 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
         }
         [ShadowingAttribute("Index@1")]
         public ActionResult Index(Nullable<int> page) {
-            Type[] a0 = new Type[1];
-            object[] a1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // The parameter type is declared as Nullable<int>, not int, so reflection binds to the
             // overload that takes a nullable page. A null page is boxed as null and still matches.
-            a0[0] = typeof(Nullable<int>);
-            a1[0] = page;
+            types[0] = typeof(Nullable<int>);
+            args[0] = page;
             // A null result from the action passes the cast unchanged. Any exception the action
             // throws reaches the caller wrapped by reflection rather than as the original
             // exception.
-            return ((ActionResult)(m_privateObject.Invoke("Index", a0, a1)));
+            return ((ActionResult)(m_privateObject.Invoke("Index", types, args)));
         }
         [ShadowingAttribute("NIndex@0")]
         public ActionResult NIndex() {
-            Type[] a0 = new Type[0];
-            object[] a1 = new object[0];
-            return ((ActionResult)(m_privateObject.Invoke("NIndex", a0, a1)));
+            Type[] types = new Type[0];
+            object[] args = new object[0];
+            return ((ActionResult)(m_privateObject.Invoke("NIndex", types, args)));
         }
         [ShadowingAttribute("GetUserList@6")]
         public ActionResult GetUserList(int page, int rp, string sortname, string sortorder, string query, string qtype) {
-            Type[] a0 = new Type[6];
-            object[] a1 = new object[6];
+            Type[] types = new Type[6];
+            object[] args = new object[6];
             // Both integers are declared explicitly because null string arguments carry no type.
             // Without this array, reflection could not pick an overload when query or qtype is
             // null.
-            a0[0] = typeof(int);
-            a0[1] = typeof(int);
-            a0[2] = typeof(string);
-            a0[3] = typeof(string);
-            a0[4] = typeof(string);
-            a0[5] = typeof(string);
-            a1[0] = page;
-            a1[1] = rp;
-            a1[2] = sortname;
-            a1[3] = sortorder;
-            a1[4] = query;
-            a1[5] = qtype;
-            return ((ActionResult)(m_privateObject.Invoke("GetUserList", a0, a1)));
+            types[0] = typeof(int);
+            types[1] = typeof(int);
+            types[2] = typeof(string);
+            types[3] = typeof(string);
+            types[4] = typeof(string);
+            types[5] = typeof(string);
+            args[0] = page;
+            args[1] = rp;
+            args[2] = sortname;
+            args[3] = sortorder;
+            args[4] = query;
+            args[5] = qtype;
+            return ((ActionResult)(m_privateObject.Invoke("GetUserList", types, args)));
         }
         [ShadowingAttribute("FindUser@2")]
         public ActionResult FindUser(string userName, string email) {
-            Type[] a0 = new Type[2];
-            object[] a1 = new object[2];
-            a0[0] = typeof(string);
-            a0[1] = typeof(string);
-            a1[0] = userName;
-            a1[1] = email;
-            return ((ActionResult)(m_privateObject.Invoke("FindUser", a0, a1)));
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(string);
+            types[1] = typeof(string);
+            args[0] = userName;
+            args[1] = email;
+            return ((ActionResult)(m_privateObject.Invoke("FindUser", types, args)));
         }
         [ShadowingAttribute("Details@1")]
         public ActionResult Details(int id) {
-            Type[] a0 = new Type[1];
-            object[] a1 = new object[1];
-            a0[0] = typeof(int);
-            a1[0] = id;
-            return ((ActionResult)(m_privateObject.Invoke("Details", a0, a1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(int);
+            args[0] = id;
+            return ((ActionResult)(m_privateObject.Invoke("Details", types, args)));
         }
         [ShadowingAttribute("Delete@1")]
         public ActionResult Delete(int id) {
-            Type[] a0 = new Type[1];
-            object[] a1 = new object[1];
-            a0[0] = typeof(int);
-            a1[0] = id;
-            return ((ActionResult)(m_privateObject.Invoke("Delete", a0, a1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(int);
+            args[0] = id;
+            return ((ActionResult)(m_privateObject.Invoke("Delete", types, args)));
         }
         [ShadowingAttribute("Del@1")]
         public ActionResult Del(string userId) {
-            Type[] a0 = new Type[1];
-            object[] a1 = new object[1];
-            a0[0] = typeof(string);
-            a1[0] = userId;
-            return ((ActionResult)(m_privateObject.Invoke("Del", a0, a1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(string);
+            args[0] = userId;
+            return ((ActionResult)(m_privateObject.Invoke("Del", types, args)));
         }
         [ShadowingAttribute("UsersData")]
         public UsersViewData UsersData {
             [ShadowingAttribute("get_UsersData@0")]
             get {
-                Type[] a0 = new Type[0];
-                object[] a1 = new object[0];
+                Type[] types = new Type[0];
+                object[] args = new object[0];
                 // The property is read by invoking its compiler-named getter, so it runs whatever
                 // logic the getter has instead of reading a field directly.
-                return ((UsersViewData)(m_privateObject.Invoke("get_UsersData", a0, a1)));
+                return ((UsersViewData)(m_privateObject.Invoke("get_UsersData", types, args)));
             }
         }
         [ShadowingAttribute("_userRepository")]
@@ -142,10 +142,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
                 // returned exactly as stored.
                 object value = m_privateObject.GetField("_userRepository");
                 if (typeof(IUserRepository<User>).IsSubclassOf(typeof(BaseShadow))) {
-                    MethodInfo a0 = typeof(IUserRepository<User>).GetMethod("AttachShadow");
-                    object[] a1 = new object[1];
-                    a1[0] = value;
-                    value = a0.Invoke(null, a1);
+                    MethodInfo attachMethod = typeof(IUserRepository<User>).GetMethod("AttachShadow");
+                    object[] attachArgs = new object[1];
+                    attachArgs[0] = value;
+                    value = attachMethod.Invoke(null, attachArgs);
                 }
                 return ((IUserRepository<User>)(value));
             }
@@ -160,10 +160,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             get {
                 object value = m_privateObject.GetField("_userInfoRepository");
                 if (typeof(IUserInfoRepository<UserInfo>).IsSubclassOf(typeof(BaseShadow))) {
-                    MethodInfo a0 = typeof(IUserInfoRepository<UserInfo>).GetMethod("AttachShadow");
-                    object[] a1 = new object[1];
-                    a1[0] = value;
-                    value = a0.Invoke(null, a1);
+                    MethodInfo attachMethod = typeof(IUserInfoRepository<UserInfo>).GetMethod("AttachShadow");
+                    object[] attachArgs = new object[1];
+                    attachArgs[0] = value;
+                    value = attachMethod.Invoke(null, attachArgs);
                 }
                 return ((IUserInfoRepository<UserInfo>)(value));
             }

@@ -125,10 +125,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         public MvcShop.Models.Repositories.IUserAmountRepository<MvcShop.Models.UserAmount> _uARepository {
             get {
                 object ret = m_privateObject.GetField("_uARepository") ;
-                Type t0 = typeof(MvcShop.Models.Repositories.IUserAmountRepository<MvcShop.Models.UserAmount>);
-                if (t0.IsSubclassOf((typeof(BaseShadow))))
+                Type fieldType = typeof(MvcShop.Models.Repositories.IUserAmountRepository<MvcShop.Models.UserAmount>);
+                if (fieldType.IsSubclassOf((typeof(BaseShadow))))
                 {
-                    MethodInfo m = t0.GetMethod("AttachShadow");
+                    MethodInfo m = fieldType.GetMethod("AttachShadow");
                     return (MvcShop.Models.Repositories.IUserAmountRepository<MvcShop.Models.UserAmount>)(m.Invoke(null, new object[] { ret }));
                 }
                 return (MvcShop.Models.Repositories.IUserAmountRepository<MvcShop.Models.UserAmount>)ret;
@@ -147,10 +147,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         public MvcShop.Models.Repositories.IGiftCardRepository<MvcShop.Models.GiftCard> _gCRepository {
             get {
                 object ret = m_privateObject.GetField("_gCRepository") ;
-                Type t0 = typeof(MvcShop.Models.Repositories.IGiftCardRepository<MvcShop.Models.GiftCard>);
-                if (t0.IsSubclassOf((typeof(BaseShadow))))
+                Type fieldType = typeof(MvcShop.Models.Repositories.IGiftCardRepository<MvcShop.Models.GiftCard>);
+                if (fieldType.IsSubclassOf((typeof(BaseShadow))))
                 {
-                    MethodInfo m = t0.GetMethod("AttachShadow");
+                    MethodInfo m = fieldType.GetMethod("AttachShadow");
                     return (MvcShop.Models.Repositories.IGiftCardRepository<MvcShop.Models.GiftCard>)(m.Invoke(null, new object[] { ret }));
                 }
                 return (MvcShop.Models.Repositories.IGiftCardRepository<MvcShop.Models.GiftCard>)ret;

@@ -52,7 +52,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         /// <summary>
         ///承载对象的访问器
         ///</summary>
-        public static new ProductsManageController_Accessor AttachShadow(object instance) {
+        public static ProductsManageController_Accessor AttachShadow(object instance) {
             return new ProductsManageController_Accessor(new PrivateObject(instance, m_privateType));
         }
         
@@ -73,12 +73,12 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         public MvcShop.Models.Repositories.IProductRepository<MvcShop.Models.Product> _productRepository {
             get {
                 object value = m_privateObject.GetField("_productRepository");
-                Type tt = typeof(MvcShop.Models.Repositories.IProductRepository<MvcShop.Models.Product>);
-                if (tt.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    System.Reflection.MethodInfo m = tt.GetMethod("AttachShadow");
+                Type fieldType = typeof(MvcShop.Models.Repositories.IProductRepository<MvcShop.Models.Product>);
+                if (fieldType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    System.Reflection.MethodInfo m = fieldType.GetMethod("AttachShadow");
                     object[] p = new object[] {
                             value};
-                    value = (object)m.Invoke(null, p);
+                    value = m.Invoke(null, p);
                 }
                 return ((MvcShop.Models.Repositories.IProductRepository<MvcShop.Models.Product>)(value));
             }
@@ -94,12 +94,12 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         public MvcShop.Models.Repositories.IProduct_ImageRepository<MvcShop.Models.Product_Image> _productImageRepository {
             get {
                 object value = m_privateObject.GetField("_productImageRepository");
-                Type tt = typeof(MvcShop.Models.Repositories.IProduct_ImageRepository<MvcShop.Models.Product_Image>);
-                if (tt.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    System.Reflection.MethodInfo m = tt.GetMethod("AttachShadow");
+                Type fieldType = typeof(MvcShop.Models.Repositories.IProduct_ImageRepository<MvcShop.Models.Product_Image>);
+                if (fieldType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    System.Reflection.MethodInfo m = fieldType.GetMethod("AttachShadow");
                     object[] p = new object[] {
                             value};
-                    value = (object)m.Invoke(null, p);
+                    value = m.Invoke(null, p);
                 }
                 return ((MvcShop.Models.Repositories.IProduct_ImageRepository<MvcShop.Models.Product_Image>)(value));
             }
@@ -115,12 +115,12 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         public MvcShop.Models.Repositories.IProduct_propertyRepository<MvcShop.Models.Product_property> _product_propertyRepository {
             get {
                 object value = m_privateObject.GetField("_product_propertyRepository");
-                Type tt = typeof(MvcShop.Models.Repositories.IProduct_propertyRepository<MvcShop.Models.Product_property>);
-                if (tt.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    System.Reflection.MethodInfo m = tt.GetMethod("AttachShadow");
+                Type fieldType = typeof(MvcShop.Models.Repositories.IProduct_propertyRepository<MvcShop.Models.Product_property>);
+                if (fieldType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    System.Reflection.MethodInfo m = fieldType.GetMethod("AttachShadow");
                     object[] p = new object[] {
                             value};
-                    value = (object)m.Invoke(null, p);
+                    value = m.Invoke(null, p);
                 }
                 return ((MvcShop.Models.Repositories.IProduct_propertyRepository<MvcShop.Models.Product_property>)(value));
             }
@@ -136,12 +136,12 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         public MvcShop.Models.Repositories.IProduct_propertys_contentRepository<MvcShop.Models.Product_propertys_content> _ppcRepository {
             get {
                 object value = m_privateObject.GetField("_ppcRepository");
-                Type tt = typeof(MvcShop.Models.Repositories.IProduct_propertys_contentRepository<MvcShop.Models.Product_propertys_content>);
-                if (tt.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    System.Reflection.MethodInfo m = tt.GetMethod("AttachShadow");
+                Type fieldType = typeof(MvcShop.Models.Repositories.IProduct_propertys_contentRepository<MvcShop.Models.Product_propertys_content>);
+                if (fieldType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    System.Reflection.MethodInfo m = fieldType.GetMethod("AttachShadow");
                     object[] p = new object[] {
                             value};
-                    value = (object)m.Invoke(null, p);
+                    value = m.Invoke(null, p);
                 }
                 return ((MvcShop.Models.Repositories.IProduct_propertys_contentRepository<MvcShop.Models.Product_propertys_content>)(value));
             }
@@ -185,8 +185,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                         };
                 Type[] types = new Type[] {
                         };
-                object ret = m_privateObject.Invoke("get_ProductsData", types, paramArray);
-                return ((MvcShop.Models.ViewDataModels.ProductsViewData)(ret));
+                return ((MvcShop.Models.ViewDataModels.ProductsViewData)(m_privateObject.Invoke("get_ProductsData", types, paramArray)));
             }
         }
         
@@ -198,8 +197,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     page};
             Type[] types = new Type[] {
                     typeof(Nullable<int>)};
-            object ret = m_privateObject.Invoke("ManageProduct", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("ManageProduct", types, paramArray)));
         }
         
         /// <summary>
@@ -210,8 +208,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     keyWord};
             Type[] types = new Type[] {
                     typeof(string)};
-            object ret = m_privateObject.Invoke("ManageProduct", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("ManageProduct", types, paramArray)));
         }
         
         /// <summary>
@@ -224,8 +221,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             Type[] types = new Type[] {
                     typeof(Nullable<int>),
                     typeof(string)};
-            object ret = m_privateObject.Invoke("ManageProduct", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("ManageProduct", types, paramArray)));
         }
         
         /// <summary>
@@ -236,8 +232,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     };
             Type[] types = new Type[] {
                     };
-            object ret = m_privateObject.Invoke("NManageProduct", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("NManageProduct", types, paramArray)));
         }
         
         /// <summary>
@@ -258,8 +253,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     typeof(string),
                     typeof(string),
                     typeof(string)};
-            object ret = m_privateObject.Invoke("GetProductList", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("GetProductList", types, paramArray)));
         }
         
         /// <summary>
@@ -270,8 +264,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     page};
             Type[] types = new Type[] {
                     typeof(Nullable<int>)};
-            object ret = m_privateObject.Invoke("ListProduct_propertys", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("ListProduct_propertys", types, paramArray)));
         }
         
         /// <summary>
@@ -282,8 +275,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     };
             Type[] types = new Type[] {
                     };
-            object ret = m_privateObject.Invoke("AddPP", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("AddPP", types, paramArray)));
         }
         
         /// <summary>
@@ -294,8 +286,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     pproperty};
             Type[] types = new Type[] {
                     typeof(MvcShop.Models.Product_property)};
-            object ret = m_privateObject.Invoke("AddPP", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("AddPP", types, paramArray)));
         }
         
         /// <summary>
@@ -306,8 +297,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("EditPP", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("EditPP", types, paramArray)));
         }
         
         /// <summary>
@@ -318,8 +308,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     pproperty};
             Type[] types = new Type[] {
                     typeof(MvcShop.Models.Product_property)};
-            object ret = m_privateObject.Invoke("EditPP", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("EditPP", types, paramArray)));
         }
         
         /// <summary>
@@ -330,8 +319,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("DeletePP", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("DeletePP", types, paramArray)));
         }
         
         /// <summary>
@@ -342,8 +330,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     };
             Type[] types = new Type[] {
                     };
-            object ret = m_privateObject.Invoke("AddProduct", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("AddProduct", types, paramArray)));
         }
         
         /// <summary>
@@ -354,8 +341,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     product};
             Type[] types = new Type[] {
                     typeof(MvcShop.Models.Product)};
-            object ret = m_privateObject.Invoke("AddProduct", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("AddProduct", types, paramArray)));
         }
         
         /// <summary>
@@ -366,8 +352,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("Edit", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("Edit", types, paramArray)));
         }
         
         /// <summary>
@@ -378,8 +363,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     product};
             Type[] types = new Type[] {
                     typeof(MvcShop.Models.Product)};
-            object ret = m_privateObject.Invoke("Edit", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("Edit", types, paramArray)));
         }
         
         /// <summary>
@@ -390,8 +374,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("Details", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("Details", types, paramArray)));
         }
         
         /// <summary>
@@ -402,8 +385,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("Delete", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("Delete", types, paramArray)));
         }
         
         /// <summary>
@@ -414,8 +396,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     productId};
             Type[] types = new Type[] {
                     typeof(string)};
-            object ret = m_privateObject.Invoke("Delete", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("Delete", types, paramArray)));
         }
         
         /// <summary>
@@ -426,8 +407,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("GetImages", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("GetImages", types, paramArray)));
         }
         
         /// <summary>
@@ -438,8 +418,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("AddProductImages", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("AddProductImages", types, paramArray)));
         }
         
         /// <summary>
@@ -450,8 +429,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("DeleteImage", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("DeleteImage", types, paramArray)));
         }
         
         /// <summary>
@@ -462,8 +440,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     ppc};
             Type[] types = new Type[] {
                     typeof(MvcShop.Models.Product_propertys_content)};
-            object ret = m_privateObject.Invoke("AddPPC", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("AddPPC", types, paramArray)));
         }
         
         /// <summary>
@@ -474,8 +451,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("GetPPC", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("GetPPC", types, paramArray)));
         }
         
         /// <summary>
@@ -486,8 +462,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     id};
             Type[] types = new Type[] {
                     typeof(int)};
-            object ret = m_privateObject.Invoke("DeletePPC", types, paramArray);
-            return ((ActionResult)(ret));
+            return ((ActionResult)(m_privateObject.Invoke("DeletePPC", types, paramArray)));
         }
     }
 }

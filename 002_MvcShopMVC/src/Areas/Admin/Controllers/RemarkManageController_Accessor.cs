@@ -37,7 +37,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             parameterTypes[0] = typeof(int);
             // A value-type argument is boxed into the object array; the int entry in
             // parameterTypes is what lets Invoke match the int overload.
-            args[0] = ((object)(page));
+            args[0] = page;
             return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("ManageRemark", parameterTypes, args)));
         }
         
@@ -46,7 +46,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             System.Type[] parameterTypes = new System.Type[1];
             object[] args = new object[1];
             parameterTypes[0] = typeof(int);
-            args[0] = ((object)(page));
+            args[0] = page;
             return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("ListRemark", parameterTypes, args)));
         }
         
@@ -62,10 +62,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             parameterTypes[1] = typeof(string);
             parameterTypes[2] = typeof(string);
             parameterTypes[3] = typeof(int);
-            args[0] = ((object)(page));
+            args[0] = page;
             args[1] = keyWord;
             args[2] = kType;
-            args[3] = ((object)(remarkType));
+            args[3] = remarkType;
             return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("SearchRemark", parameterTypes, args)));
         }
         
@@ -78,7 +78,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             System.Type[] parameterTypes = new System.Type[1];
             object[] args = new object[1];
             parameterTypes[0] = typeof(int);
-            args[0] = ((object)(id));
+            args[0] = id;
             return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("AddRemark", parameterTypes, args)));
         }
         
@@ -100,7 +100,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             System.Type[] parameterTypes = new System.Type[1];
             object[] args = new object[1];
             parameterTypes[0] = typeof(int);
-            args[0] = ((object)(id));
+            args[0] = id;
             return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("Edit", parameterTypes, args)));
         }
         
@@ -118,7 +118,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             System.Type[] parameterTypes = new System.Type[1];
             object[] args = new object[1];
             parameterTypes[0] = typeof(int);
-            args[0] = ((object)(id));
+            args[0] = id;
             return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("Delete", parameterTypes, args)));
         }
         
@@ -140,11 +140,11 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
         public MvcShop.Models.Repositories.IRemarkRepository<MvcShop.Models.Remark> _remarkRepository {
             get {
                 object value = m_privateObject.GetField("_remarkRepository");
-                System.Type service = typeof(MvcShop.Models.Repositories.IRemarkRepository<MvcShop.Models.Remark>);
+                System.Type fieldType = typeof(MvcShop.Models.Repositories.IRemarkRepository<MvcShop.Models.Remark>);
                 // Always false for an interface type such as IRemarkRepository, so the field value
                 // comes back as stored.
-                if(service.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    System.Reflection.MethodInfo m = service.GetMethod("AttachShadow");
+                if(fieldType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    System.Reflection.MethodInfo m = fieldType.GetMethod("AttachShadow");
                     object[] parms = new object[1];
                     parms[0] = value;
                     value = m.Invoke(null, parms);
@@ -160,9 +160,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
         public MvcShop.Models.Repositories.IProductRepository<MvcShop.Models.Product> _productRepository {
             get {
                 object value = m_privateObject.GetField("_productRepository");
-                System.Type service = typeof(MvcShop.Models.Repositories.IProductRepository<MvcShop.Models.Product>);
-                if(service.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    System.Reflection.MethodInfo m = service.GetMethod("AttachShadow");
+                System.Type fieldType = typeof(MvcShop.Models.Repositories.IProductRepository<MvcShop.Models.Product>);
+                if(fieldType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    System.Reflection.MethodInfo m = fieldType.GetMethod("AttachShadow");
                     object[] parms = new object[1];
                     parms[0] = value;
                     value = m.Invoke(null, parms);

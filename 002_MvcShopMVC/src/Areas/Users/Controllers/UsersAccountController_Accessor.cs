@@ -68,8 +68,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
                 object[] args = new object[0];
                 
                 // Invoke
-                object objReturn = m_privateObject.Invoke("get_FormsService", argTypes, args);
-                return ((MvcShop.Models.Services.IFormsAuthenticationService)(objReturn));
+                return ((MvcShop.Models.Services.IFormsAuthenticationService)(m_privateObject.Invoke("get_FormsService", argTypes, args)));
             }
         }
         
@@ -87,8 +86,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
                 object[] args = new object[0];
                 
                 // Invoke
-                object objReturn = m_privateObject.Invoke("get_MembershipService", argTypes, args);
-                return ((MvcShop.Models.Services.IMembershipService)(objReturn));
+                return ((MvcShop.Models.Services.IMembershipService)(m_privateObject.Invoke("get_MembershipService", argTypes, args)));
             }
         }
         
@@ -105,8 +103,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             object[] args = new object[0];
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("EditUserInfo", argTypes, args);
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("EditUserInfo", argTypes, args)));
         }
         
         /// <summary>
@@ -126,8 +123,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             args[1] = UserInfoId;
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("EditUserInfo", argTypes, args);
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("EditUserInfo", argTypes, args)));
         }
         
         /// <summary>
@@ -143,8 +139,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             object[] args = new object[0];
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("ChangePassword", argTypes, args);
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("ChangePassword", argTypes, args)));
         }
         
         /// <summary>
@@ -160,8 +155,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             args[0] = model;
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("ChangePassword", argTypes, args);
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("ChangePassword", argTypes, args)));
         }
         
         /// <summary>

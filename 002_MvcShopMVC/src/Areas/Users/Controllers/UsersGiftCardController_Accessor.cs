@@ -56,10 +56,6 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             args[1] = giftCardKey;
             return ((System.Web.Mvc.ActionResult)(this.m_privateObject.Invoke("MyGiftCard", argTypes, args)));
         }
-        /// <summary>
-        /// The member name is spelled as it is on the controller; correcting it here alone would
-        /// break the lookup.
-        /// </summary>
         [ShadowingAttribute("GetDefaultKeyWrod@0")]
         public System.Web.Mvc.ActionResult GetDefaultKeyWrod()
         {
@@ -87,9 +83,6 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             // _tokenKey.
             this.m_privateObject.Invoke("SetToken", argTypes, args);
         }
-        /// <summary>
-        /// This name must also match the controller's spelling exactly.
-        /// </summary>
         [ShadowingAttribute("ValidatCiftCard@2")]
         public bool ValidatCiftCard(string giftCardNo, string giftCardKey)
         {
@@ -115,7 +108,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
                     attachArgs[0] = fieldValue;
                     fieldValue = attachMethod.Invoke(null, attachArgs);
                 }
-                return ((IUserAmountRepository<UserAmount>)(((IUserAmountRepository<UserAmount>)(fieldValue))));
+                return ((IUserAmountRepository<UserAmount>)(fieldValue));
             }
         }
         [ShadowingAttribute("_amountService")]

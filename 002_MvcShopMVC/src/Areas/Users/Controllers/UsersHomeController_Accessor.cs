@@ -15,7 +15,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
     
     
     /// <summary>
-    ///This类型已包含用于访问 UsersHomeController 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
+    ///此类型已包含用于访问 UsersHomeController 的所有成员的 PrivateType，并且旨在专门用于单元测试中。
     ///</summary>
     [ShadowingAttribute("MvcShop.MVC.Areas.Users.Controllers.UsersHomeController")]
     public class UsersHomeController_Accessor : BaseController_Accessor {
@@ -50,57 +50,57 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
         }
         [ShadowingAttribute("Index@0")]
         public ActionResult Index() {
-            Type[] a0 = new Type[0];
-            object[] a1 = new object[0];
-            return ((ActionResult)(m_privateObject.Invoke("Index", a0, a1)));
+            Type[] types = new Type[0];
+            object[] args = new object[0];
+            return ((ActionResult)(m_privateObject.Invoke("Index", types, args)));
         }
         [ShadowingAttribute("MyFavorites@1")]
         public ActionResult MyFavorites(int page) {
-            Type[] a0 = new Type[1];
-            object[] a1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // The Type array is what selects the MyFavorites overload that takes an int page. The
             // value is boxed before the call.
-            a0[0] = typeof(int);
-            a1[0] = page;
-            return ((ActionResult)(m_privateObject.Invoke("MyFavorites", a0, a1)));
+            types[0] = typeof(int);
+            args[0] = page;
+            return ((ActionResult)(m_privateObject.Invoke("MyFavorites", types, args)));
         }
         [ShadowingAttribute("AddFavorites@1")]
         public ActionResult AddFavorites(int id) {
             // AddFavorites and DeleteFavorites both take a single int. They are told apart only by
             // the method name string.
-            Type[] a0 = new Type[1];
-            object[] a1 = new object[1];
-            a0[0] = typeof(int);
-            a1[0] = id;
-            return ((ActionResult)(m_privateObject.Invoke("AddFavorites", a0, a1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(int);
+            args[0] = id;
+            return ((ActionResult)(m_privateObject.Invoke("AddFavorites", types, args)));
         }
         [ShadowingAttribute("DeleteFavorites@1")]
         public ActionResult DeleteFavorites(int id) {
-            Type[] a0 = new Type[1];
-            object[] a1 = new object[1];
-            a0[0] = typeof(int);
-            a1[0] = id;
-            return ((ActionResult)(m_privateObject.Invoke("DeleteFavorites", a0, a1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(int);
+            args[0] = id;
+            return ((ActionResult)(m_privateObject.Invoke("DeleteFavorites", types, args)));
         }
         [ShadowingAttribute("PageMessage@1")]
         public ActionResult PageMessage(string message) {
-            Type[] a0 = new Type[1];
-            object[] a1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // A null message still binds, because the Type array names string explicitly.
-            a0[0] = typeof(string);
-            a1[0] = message;
-            return ((ActionResult)(m_privateObject.Invoke("PageMessage", a0, a1)));
+            types[0] = typeof(string);
+            args[0] = message;
+            return ((ActionResult)(m_privateObject.Invoke("PageMessage", types, args)));
         }
         [ShadowingAttribute("FUMData")]
         public FrontUserManageViewData FUMData {
             [ShadowingAttribute("get_FUMData@0")]
             get {
-                Type[] a0 = new Type[0];
-                object[] a1 = new object[0];
+                Type[] types = new Type[0];
+                object[] args = new object[0];
                 // FUMData is reached through its getter method, while _uMData below reads the
                 // field directly. Tests can use the pair to compare the computed value with the
                 // stored one.
-                return ((FrontUserManageViewData)(m_privateObject.Invoke("get_FUMData", a0, a1)));
+                return ((FrontUserManageViewData)(m_privateObject.Invoke("get_FUMData", types, args)));
             }
         }
         [ShadowingAttribute("_faService")]
@@ -130,10 +130,10 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
                 // user amount repository but cannot swap it here.
                 object value = m_privateObject.GetField("_uARepository");
                 if (typeof(IUserAmountRepository<UserAmount>).IsSubclassOf(typeof(BaseShadow))) {
-                    MethodInfo a0 = typeof(IUserAmountRepository<UserAmount>).GetMethod("AttachShadow");
-                    object[] a1 = new object[1];
-                    a1[0] = value;
-                    value = a0.Invoke(null, a1);
+                    MethodInfo attachMethod = typeof(IUserAmountRepository<UserAmount>).GetMethod("AttachShadow");
+                    object[] attachArgs = new object[1];
+                    attachArgs[0] = value;
+                    value = attachMethod.Invoke(null, attachArgs);
                 }
                 return ((IUserAmountRepository<UserAmount>)(value));
             }
@@ -143,10 +143,10 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
             get {
                 object value = m_privateObject.GetField("_favRepository");
                 if (typeof(IFavoriteRepository<Favorite>).IsSubclassOf(typeof(BaseShadow))) {
-                    MethodInfo a0 = typeof(IFavoriteRepository<Favorite>).GetMethod("AttachShadow");
-                    object[] a1 = new object[1];
-                    a1[0] = value;
-                    value = a0.Invoke(null, a1);
+                    MethodInfo attachMethod = typeof(IFavoriteRepository<Favorite>).GetMethod("AttachShadow");
+                    object[] attachArgs = new object[1];
+                    attachArgs[0] = value;
+                    value = attachMethod.Invoke(null, attachArgs);
                 }
                 return ((IFavoriteRepository<Favorite>)(value));
             }

@@ -87,7 +87,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             Type[] argTypes = new Type[1];
             object[] args = new object[1];
             argTypes[0] = typeof(int);
-            args[0] = ((object)(id));
+            args[0] = id;
             return ((System.Web.Mvc.ActionResult)(this.m_privateObject.Invoke("EditAddress", argTypes, args)));
         }
         /// <summary>
@@ -109,7 +109,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             Type[] argTypes = new Type[1];
             object[] args = new object[1];
             argTypes[0] = typeof(int);
-            args[0] = ((object)(id));
+            args[0] = id;
             return ((System.Web.Mvc.ActionResult)(this.m_privateObject.Invoke("DeleteAddress", argTypes, args)));
         }
         [ShadowingAttribute("MyOrders@1")]
@@ -119,7 +119,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             Type[] argTypes = new Type[1];
             object[] args = new object[1];
             argTypes[0] = typeof(int);
-            args[0] = ((object)(page));
+            args[0] = page;
             return ((System.Web.Mvc.ActionResult)(this.m_privateObject.Invoke("MyOrders", argTypes, args)));
         }
         [ShadowingAttribute("AccountAmount@0")]
@@ -157,12 +157,11 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             Type[] argTypes = new Type[1];
             object[] args = new object[1];
             argTypes[0] = typeof(int);
-            args[0] = ((object)(page));
+            args[0] = page;
             return ((System.Web.Mvc.ActionResult)(this.m_privateObject.Invoke("MyAccount", argTypes, args)));
         }
         /// <summary>
-        /// The getter is reached through its compiler name get_FUMData because the property is
-        /// private.
+        /// Reads the public FUMData property by invoking its getter, get_FUMData.
         /// </summary>
         [ShadowingAttribute("FUMData")]
         public MvcShop.Models.ViewDataModels.FrontUserManageViewData FUMData
@@ -202,8 +201,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
                     attachArgs[0] = fieldValue;
                     fieldValue = attachMethod.Invoke(null, attachArgs);
                 }
-                // The double cast has the same effect as one.
-                return ((IOrderRepository<Orders>)(((IOrderRepository<Orders>)(fieldValue))));
+                return ((IOrderRepository<Orders>)(fieldValue));
             }
             set
             {
@@ -225,7 +223,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
                     attachArgs[0] = fieldValue;
                     fieldValue = attachMethod.Invoke(null, attachArgs);
                 }
-                return ((IOrdersInfoRepository<OrdersInfo>)(((IOrdersInfoRepository<OrdersInfo>)(fieldValue))));
+                return ((IOrdersInfoRepository<OrdersInfo>)(fieldValue));
             }
             set
             {
@@ -258,7 +256,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
                     attachArgs[0] = fieldValue;
                     fieldValue = attachMethod.Invoke(null, attachArgs);
                 }
-                return ((IAddressBookRepository<AddressBook>)(((IAddressBookRepository<AddressBook>)(fieldValue))));
+                return ((IAddressBookRepository<AddressBook>)(fieldValue));
             }
             set
             {
@@ -283,7 +281,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
                     attachArgs[0] = fieldValue;
                     fieldValue = attachMethod.Invoke(null, attachArgs);
                 }
-                return ((IUserAmountRepository<UserAmount>)(((IUserAmountRepository<UserAmount>)(fieldValue))));
+                return ((IUserAmountRepository<UserAmount>)(fieldValue));
             }
         }
         [ShadowingAttribute("_amountService")]

@@ -67,10 +67,9 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             args[0] = page;
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("MyRemark", argTypes, args);
             // A null result passes through the cast; any other return that is not an ActionResult
             // throws InvalidCastException.
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("MyRemark", argTypes, args)));
         }
         
         /// <summary>
@@ -86,8 +85,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             args[0] = page;
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("MyConsulting", argTypes, args);
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("MyConsulting", argTypes, args)));
         }
         
         /// <summary>
@@ -103,8 +101,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             args[0] = id;
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("AddConsultative", argTypes, args);
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("AddConsultative", argTypes, args)));
         }
         
         /// <summary>
@@ -120,8 +117,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             args[0] = id;
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("AddRemark", argTypes, args);
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("AddRemark", argTypes, args)));
         }
         
         /// <summary>
@@ -139,8 +135,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             args[0] = remark;
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("AddRemark", argTypes, args);
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("AddRemark", argTypes, args)));
         }
         
         /// <summary>
@@ -156,8 +151,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             args[0] = id;
             
             // Invoke
-            object objReturn = m_privateObject.Invoke("DeleteRemark", argTypes, args);
-            return ((ActionResult)(objReturn));
+            return ((ActionResult)(m_privateObject.Invoke("DeleteRemark", argTypes, args)));
         }
         
         /// <summary>
@@ -176,8 +170,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
                 object[] args = new object[0];
                 
                 // Invoke
-                object objReturn = m_privateObject.Invoke("get_FUMData", argTypes, args);
-                return ((MvcShop.Models.ViewDataModels.FrontUserManageViewData)(objReturn));
+                return ((MvcShop.Models.ViewDataModels.FrontUserManageViewData)(m_privateObject.Invoke("get_FUMData", argTypes, args)));
             }
         }
         

@@ -160,15 +160,15 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             get {
                 // Declared as an interface, so the AttachShadow branch never runs and the stored
                 // repository is returned as it is.
-                object temp0 = m_privateObject.GetField("_helperRepository");
-                global::System.Type temp1 = typeof(global::MvcShop.Models.Repositories.IHelperRepository<global::MvcShop.Models.Helper>);
-                if (temp1.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    global::System.Reflection.MethodInfo method = temp1.GetMethod("AttachShadow");
+                object fieldValue = m_privateObject.GetField("_helperRepository");
+                global::System.Type fieldType = typeof(global::MvcShop.Models.Repositories.IHelperRepository<global::MvcShop.Models.Helper>);
+                if (fieldType.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    global::System.Reflection.MethodInfo method = fieldType.GetMethod("AttachShadow");
                     object[] methodParams = new object[1];
-                    methodParams[0] = temp0;
-                    temp0 = method.Invoke(null, methodParams);
+                    methodParams[0] = fieldValue;
+                    fieldValue = method.Invoke(null, methodParams);
                 }
-                return ((global::MvcShop.Models.Repositories.IHelperRepository<global::MvcShop.Models.Helper>)(((global::MvcShop.Models.Repositories.IHelperRepository<global::MvcShop.Models.Helper>)(temp0))));
+                return ((global::MvcShop.Models.Repositories.IHelperRepository<global::MvcShop.Models.Helper>)(fieldValue));
             }
             set {
                 // The setter makes it possible to inject a test repository before invoking
@@ -180,15 +180,15 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_hcRepository")]
         public global::MvcShop.Models.Repositories.IHelpCategoryRepository<global::MvcShop.Models.HelpCategory> _hcRepository {
             get {
-                object temp0 = m_privateObject.GetField("_hcRepository");
-                global::System.Type temp1 = typeof(global::MvcShop.Models.Repositories.IHelpCategoryRepository<global::MvcShop.Models.HelpCategory>);
-                if (temp1.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    global::System.Reflection.MethodInfo method = temp1.GetMethod("AttachShadow");
+                object fieldValue = m_privateObject.GetField("_hcRepository");
+                global::System.Type fieldType = typeof(global::MvcShop.Models.Repositories.IHelpCategoryRepository<global::MvcShop.Models.HelpCategory>);
+                if (fieldType.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    global::System.Reflection.MethodInfo method = fieldType.GetMethod("AttachShadow");
                     object[] methodParams = new object[1];
-                    methodParams[0] = temp0;
-                    temp0 = method.Invoke(null, methodParams);
+                    methodParams[0] = fieldValue;
+                    fieldValue = method.Invoke(null, methodParams);
                 }
-                return ((global::MvcShop.Models.Repositories.IHelpCategoryRepository<global::MvcShop.Models.HelpCategory>)(((global::MvcShop.Models.Repositories.IHelpCategoryRepository<global::MvcShop.Models.HelpCategory>)(temp0))));
+                return ((global::MvcShop.Models.Repositories.IHelpCategoryRepository<global::MvcShop.Models.HelpCategory>)(fieldValue));
             }
             set {
                 m_privateObject.SetField("_hcRepository", value);

@@ -34,14 +34,14 @@ namespace MvcShop.MVC.Controllers {
         public System.Web.Mvc.ActionResult Index() {
             Type[] types = new Type[0];
             object[] args = new object[0];
-            return ((System.Web.Mvc.ActionResult)(((object)(m_privateObject.Invoke("Index", types, args)))));
+            return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("Index", types, args)));
         }
         
         [ShadowingAttribute("CreateUser@0")]
         public System.Web.Mvc.ActionResult CreateUser() {
             Type[] types = new Type[0];
             object[] args = new object[0];
-            return ((System.Web.Mvc.ActionResult)(((object)(m_privateObject.Invoke("CreateUser", types, args)))));
+            return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("CreateUser", types, args)));
         }
         
         /// <summary>
@@ -52,7 +52,7 @@ namespace MvcShop.MVC.Controllers {
         public System.Web.Mvc.ActionResult DelAllUser() {
             Type[] types = new Type[0];
             object[] args = new object[0];
-            return ((System.Web.Mvc.ActionResult)(((object)(m_privateObject.Invoke("DelAllUser", types, args)))));
+            return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("DelAllUser", types, args)));
         }
         
         [ShadowingAttribute("FindUser@0")]
@@ -60,7 +60,7 @@ namespace MvcShop.MVC.Controllers {
             Type[] types = new Type[0];
             object[] args = new object[0];
             // A cast to ContentResult throws if the action returns another result type.
-            return ((System.Web.Mvc.ContentResult)(((object)(m_privateObject.Invoke("FindUser", types, args)))));
+            return ((System.Web.Mvc.ContentResult)(m_privateObject.Invoke("FindUser", types, args)));
         }
         
         /// <summary>
@@ -77,12 +77,12 @@ namespace MvcShop.MVC.Controllers {
                     System.Reflection.MethodInfo method = expected.GetMethod("AttachShadow");
                     object[] parameters = new object[1];
                     parameters[0] = obj;
-                    obj = ((object)(method.Invoke(null, parameters)));
+                    obj = method.Invoke(null, parameters);
                 }
-                return ((MvcShop.Models.Repositories.IUserRepository<MvcShop.Models.User>)(((object)(obj))));
+                return ((MvcShop.Models.Repositories.IUserRepository<MvcShop.Models.User>)(obj));
             }
             set {
-                m_privateObject.SetField("_userRepository", ((object)(value)));
+                m_privateObject.SetField("_userRepository", value);
             }
         }
     }

@@ -68,7 +68,6 @@ namespace MvcShop.MVC.Extension {
             global::System.Type[] types = new global::System.Type[0];
             object[] args = new object[0];
             m_privateType.InvokeStatic("Clear", types, args);
-            return;
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Contains@1")]
@@ -99,7 +98,6 @@ namespace MvcShop.MVC.Extension {
             // the caller's type before invocation.
             genericTypeArgs[0] = typeof(T);
             m_privateType.InvokeStatic("Set", types, args, genericTypeArgs);
-            return;
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Set@3")]
@@ -115,7 +113,6 @@ namespace MvcShop.MVC.Extension {
             global::System.Type[] genericTypeArgs = new global::System.Type[1];
             genericTypeArgs[0] = typeof(T);
             m_privateType.InvokeStatic("Set", types, args, genericTypeArgs);
-            return;
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Set@3")]
@@ -131,7 +128,6 @@ namespace MvcShop.MVC.Extension {
             global::System.Type[] genericTypeArgs = new global::System.Type[1];
             genericTypeArgs[0] = typeof(T);
             m_privateType.InvokeStatic("Set", types, args, genericTypeArgs);
-            return;
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Remove@1")]
@@ -141,7 +137,6 @@ namespace MvcShop.MVC.Extension {
             types[0] = typeof(string);
             args[0] = key;
             m_privateType.InvokeStatic("Remove", types, args);
-            return;
         }
     }
 }

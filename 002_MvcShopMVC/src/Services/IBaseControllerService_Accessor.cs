@@ -104,10 +104,6 @@ namespace MvcShop.MVC.Services {
             set;
         }
 
-        /// <summary>
-        /// IPCNumber keeps its name as it stands, and the attribute string must match it letter for
-        /// letter.
-        /// </summary>
         [ShadowingAttribute("IPCNumber")]
         string IPCNumber {
             [ShadowingAttribute("get_IPCNumber@0")]

@@ -36,7 +36,7 @@ namespace MvcShop.MVC.HtmlHelpers {
             object[] args = new object[0];
             // m_privateObject comes from BaseShadow and wraps the attached target; calls go to
             // that instance.
-            return ((string)(((object)(m_privateObject.Invoke("Write", types, args)))));
+            return ((string)(m_privateObject.Invoke("Write", types, args)));
         }
         
         /// <summary>
@@ -54,17 +54,13 @@ namespace MvcShop.MVC.HtmlHelpers {
             m_privateObject.Invoke("WriteOnlinePoll", types, args);
         }
         
-        /// <summary>
-        /// The name WriteRadioButten is looked up exactly as spelled and must match the target
-        /// method.
-        /// </summary>
         [ShadowingAttribute("WriteRadioButten@1")]
         public string WriteRadioButten(MvcShop.Models.PollOption po) {
             Type[] types = new Type[1];
             object[] args = new object[1];
             types[0] = typeof(MvcShop.Models.PollOption);
             args[0] = po;
-            return ((string)(((object)(m_privateObject.Invoke("WriteRadioButten", types, args)))));
+            return ((string)(m_privateObject.Invoke("WriteRadioButten", types, args)));
         }
         
         [ShadowingAttribute("WriteCheckBox@1")]
@@ -73,7 +69,7 @@ namespace MvcShop.MVC.HtmlHelpers {
             object[] args = new object[1];
             types[0] = typeof(MvcShop.Models.PollOption);
             args[0] = po;
-            return ((string)(((object)(m_privateObject.Invoke("WriteCheckBox", types, args)))));
+            return ((string)(m_privateObject.Invoke("WriteCheckBox", types, args)));
         }
         
         /// <summary>
@@ -91,16 +87,16 @@ namespace MvcShop.MVC.HtmlHelpers {
                     System.Reflection.MethodInfo method = expected.GetMethod("AttachShadow");
                     object[] parameters = new object[1];
                     parameters[0] = obj;
-                    obj = ((object)(method.Invoke(null, parameters)));
+                    obj = method.Invoke(null, parameters);
                 }
-                return ((System.Collections.Generic.IEnumerable<MvcShop.Models.PollOption>)(((object)(obj))));
+                return ((System.Collections.Generic.IEnumerable<MvcShop.Models.PollOption>)(obj));
             }
         }
         
         [ShadowingAttribute("_htmlHelper")]
         public System.Web.Mvc.HtmlHelper _htmlHelper {
             get {
-                return ((System.Web.Mvc.HtmlHelper)(((object)(m_privateObject.GetField("_htmlHelper")))));
+                return ((System.Web.Mvc.HtmlHelper)(m_privateObject.GetField("_htmlHelper")));
             }
         }
         
@@ -111,7 +107,7 @@ namespace MvcShop.MVC.HtmlHelpers {
         [ShadowingAttribute("_selectmode")]
         public string _selectmode {
             get {
-                return ((string)(((object)(m_privateObject.GetField("_selectmode")))));
+                return ((string)(m_privateObject.GetField("_selectmode")));
             }
         }
     }

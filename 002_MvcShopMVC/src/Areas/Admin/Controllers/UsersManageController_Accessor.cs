@@ -41,8 +41,8 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             types[0] = typeof(System.Nullable<int>);
             // Boxing a null Nullable<int> gives a null reference, which reflection passes to the
             // action as a missing page index.
-            args[0] = ((object)(index));
-            return ((System.Web.Mvc.ActionResult)(((object)(m_privateObject.Invoke("Index", types, args)))));
+            args[0] = index;
+            return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("Index", types, args)));
         }
         
         /// <summary>
@@ -53,8 +53,8 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             Type[] types = new Type[1];
             object[] args = new object[1];
             types[0] = typeof(System.Guid);
-            args[0] = ((object)(id));
-            return ((System.Web.Mvc.ViewResult)(((object)(m_privateObject.Invoke("Details", types, args)))));
+            args[0] = id;
+            return ((System.Web.Mvc.ViewResult)(m_privateObject.Invoke("Details", types, args)));
         }
         
         /// <summary>
@@ -68,10 +68,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             types[0] = typeof(System.Guid);
             types[1] = typeof(string);
             types[2] = typeof(string);
-            args[0] = ((object)(id));
+            args[0] = id;
             args[1] = email;
             args[2] = comment;
-            return ((System.Web.Mvc.RedirectToRouteResult)(((object)(m_privateObject.Invoke("Details", types, args)))));
+            return ((System.Web.Mvc.RedirectToRouteResult)(m_privateObject.Invoke("Details", types, args)));
         }
         
         /// <summary>
@@ -83,9 +83,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             object[] args = new object[2];
             types[0] = typeof(System.Guid);
             types[1] = typeof(bool);
-            args[0] = ((object)(id));
-            args[1] = ((object)(isApproved));
-            return ((System.Web.Mvc.RedirectToRouteResult)(((object)(m_privateObject.Invoke("ChangeApproval", types, args)))));
+            args[0] = id;
+            args[1] = isApproved;
+            return ((System.Web.Mvc.RedirectToRouteResult)(m_privateObject.Invoke("ChangeApproval", types, args)));
         }
         
         /// <summary>
@@ -97,8 +97,8 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             Type[] types = new Type[1];
             object[] args = new object[1];
             types[0] = typeof(System.Guid);
-            args[0] = ((object)(id));
-            return ((System.Web.Mvc.RedirectToRouteResult)(((object)(m_privateObject.Invoke("DeleteUser", types, args)))));
+            args[0] = id;
+            return ((System.Web.Mvc.RedirectToRouteResult)(m_privateObject.Invoke("DeleteUser", types, args)));
         }
         
         /// <summary>
@@ -111,10 +111,10 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
             types[0] = typeof(System.Nullable<int>);
             types[1] = typeof(string);
             types[2] = typeof(string);
-            args[0] = ((object)(index));
+            args[0] = index;
             args[1] = userName;
             args[2] = email;
-            return ((System.Web.Mvc.ActionResult)(((object)(m_privateObject.Invoke("FindUser", types, args)))));
+            return ((System.Web.Mvc.ActionResult)(m_privateObject.Invoke("FindUser", types, args)));
         }
         
         /// <summary>
@@ -123,7 +123,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
         [ShadowingAttribute("_userService")]
         public MvcMembership.IUserService _userService {
             get {
-                return ((MvcMembership.IUserService)(((object)(m_privateObject.GetField("_userService")))));
+                return ((MvcMembership.IUserService)(m_privateObject.GetField("_userService")));
             }
         }
         
@@ -133,7 +133,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers {
         [ShadowingAttribute("PageSize")]
         public static int PageSize {
             get {
-                return ((int)(((object)(m_privateType.GetStaticField("PageSize")))));
+                return ((int)(m_privateType.GetStaticField("PageSize")));
             }
         }
     }

@@ -47,7 +47,6 @@ namespace MvcShop.MVC {
             types[0] = typeof(global::System.Web.Routing.RouteCollection);
             args[0] = routes;
             m_privateType.InvokeStatic("RegisterRoutes", types, args);
-            return;
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("RegisterIoc@0")]
@@ -57,7 +56,6 @@ namespace MvcShop.MVC {
             // Runs the container registration; it is static, so its effects stay for the rest of
             // the test run in this AppDomain.
             m_privateType.InvokeStatic("RegisterIoc", types, args);
-            return;
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Application_Start@0")]
@@ -65,7 +63,6 @@ namespace MvcShop.MVC {
             global::System.Type[] types = new global::System.Type[0];
             object[] args = new object[0];
             m_privateObject.Invoke("Application_Start", types, args);
-            return;
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Application_Error@2")]
@@ -75,10 +72,9 @@ namespace MvcShop.MVC {
             types[0] = typeof(object);
             types[1] = typeof(System.EventArgs);
             // A shadow passed as sender is unwrapped to its Target; null stays null.
-            args[0] = (((object)(sender)) == null)? null : (((object)(sender)) as global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)!=null?(((object)(sender)) as global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow).Target:((object)(sender));
+            args[0] = (sender == null)? null : (sender as global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)!=null?(sender as global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow).Target:sender;
             args[1] = e;
             m_privateObject.Invoke("Application_Error", types, args);
-            return;
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Application_End@0")]
@@ -86,7 +82,6 @@ namespace MvcShop.MVC {
             global::System.Type[] types = new global::System.Type[0];
             object[] args = new object[0];
             m_privateObject.Invoke("Application_End", types, args);
-            return;
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("container")]

@@ -130,36 +130,36 @@ namespace MvcShop.MVC.Controllers {
             get {
                 // The raw field value is read first; it is re-wrapped only if the declared type is
                 // itself a shadow type.
-                object temp0 = m_privateObject.GetField("_productRepository");
-                global::System.Type temp1 = typeof(global::MvcShop.Models.Repositories.IProductRepository<global::MvcShop.Models.Product>);
+                object fieldValue = m_privateObject.GetField("_productRepository");
+                global::System.Type fieldType = typeof(global::MvcShop.Models.Repositories.IProductRepository<global::MvcShop.Models.Product>);
                 // An interface type is never a subclass of BaseShadow, so for this field the
                 // branch is skipped and the real repository is returned as read.
-                if (temp1.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                if (fieldType.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
                     // AttachShadow is looked up by name as a public static method that every
                     // shadow type carries, and invoked with a null target.
-                    global::System.Reflection.MethodInfo method = temp1.GetMethod("AttachShadow");
+                    global::System.Reflection.MethodInfo method = fieldType.GetMethod("AttachShadow");
                     object[] methodParams = new object[1];
-                    methodParams[0] = temp0;
-                    temp0 = method.Invoke(null, methodParams);
+                    methodParams[0] = fieldValue;
+                    fieldValue = method.Invoke(null, methodParams);
                 }
                 // The cast throws InvalidCastException if the field holds an object not
                 // implementing the interface; a null field returns null.
-                return ((global::MvcShop.Models.Repositories.IProductRepository<global::MvcShop.Models.Product>)(((global::MvcShop.Models.Repositories.IProductRepository<global::MvcShop.Models.Product>)(temp0))));
+                return ((global::MvcShop.Models.Repositories.IProductRepository<global::MvcShop.Models.Product>)(fieldValue));
             }
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_categoryRepository")]
         public global::MvcShop.Models.Repositories.ICategoryRepository<global::MvcShop.Models.Category> _categoryRepository {
             get {
-                object temp0 = m_privateObject.GetField("_categoryRepository");
-                global::System.Type temp1 = typeof(global::MvcShop.Models.Repositories.ICategoryRepository<global::MvcShop.Models.Category>);
-                if (temp1.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    global::System.Reflection.MethodInfo method = temp1.GetMethod("AttachShadow");
+                object fieldValue = m_privateObject.GetField("_categoryRepository");
+                global::System.Type fieldType = typeof(global::MvcShop.Models.Repositories.ICategoryRepository<global::MvcShop.Models.Category>);
+                if (fieldType.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    global::System.Reflection.MethodInfo method = fieldType.GetMethod("AttachShadow");
                     object[] methodParams = new object[1];
-                    methodParams[0] = temp0;
-                    temp0 = method.Invoke(null, methodParams);
+                    methodParams[0] = fieldValue;
+                    fieldValue = method.Invoke(null, methodParams);
                 }
-                return ((global::MvcShop.Models.Repositories.ICategoryRepository<global::MvcShop.Models.Category>)(((global::MvcShop.Models.Repositories.ICategoryRepository<global::MvcShop.Models.Category>)(temp0))));
+                return ((global::MvcShop.Models.Repositories.ICategoryRepository<global::MvcShop.Models.Category>)(fieldValue));
             }
         }
         
@@ -175,45 +175,45 @@ namespace MvcShop.MVC.Controllers {
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_newsRepository")]
         public global::MvcShop.Models.Repositories.INewsRepository<global::MvcShop.Models.News> _newsRepository {
             get {
-                object temp0 = m_privateObject.GetField("_newsRepository");
-                global::System.Type temp1 = typeof(global::MvcShop.Models.Repositories.INewsRepository<global::MvcShop.Models.News>);
-                if (temp1.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    global::System.Reflection.MethodInfo method = temp1.GetMethod("AttachShadow");
+                object fieldValue = m_privateObject.GetField("_newsRepository");
+                global::System.Type fieldType = typeof(global::MvcShop.Models.Repositories.INewsRepository<global::MvcShop.Models.News>);
+                if (fieldType.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    global::System.Reflection.MethodInfo method = fieldType.GetMethod("AttachShadow");
                     object[] methodParams = new object[1];
-                    methodParams[0] = temp0;
-                    temp0 = method.Invoke(null, methodParams);
+                    methodParams[0] = fieldValue;
+                    fieldValue = method.Invoke(null, methodParams);
                 }
-                return ((global::MvcShop.Models.Repositories.INewsRepository<global::MvcShop.Models.News>)(((global::MvcShop.Models.Repositories.INewsRepository<global::MvcShop.Models.News>)(temp0))));
+                return ((global::MvcShop.Models.Repositories.INewsRepository<global::MvcShop.Models.News>)(fieldValue));
             }
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_oPollRepository")]
         public global::MvcShop.Models.Repositories.IOnlinePollRepository<global::MvcShop.Models.OnlinePoll> _oPollRepository {
             get {
-                object temp0 = m_privateObject.GetField("_oPollRepository");
-                global::System.Type temp1 = typeof(global::MvcShop.Models.Repositories.IOnlinePollRepository<global::MvcShop.Models.OnlinePoll>);
-                if (temp1.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    global::System.Reflection.MethodInfo method = temp1.GetMethod("AttachShadow");
+                object fieldValue = m_privateObject.GetField("_oPollRepository");
+                global::System.Type fieldType = typeof(global::MvcShop.Models.Repositories.IOnlinePollRepository<global::MvcShop.Models.OnlinePoll>);
+                if (fieldType.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    global::System.Reflection.MethodInfo method = fieldType.GetMethod("AttachShadow");
                     object[] methodParams = new object[1];
-                    methodParams[0] = temp0;
-                    temp0 = method.Invoke(null, methodParams);
+                    methodParams[0] = fieldValue;
+                    fieldValue = method.Invoke(null, methodParams);
                 }
-                return ((global::MvcShop.Models.Repositories.IOnlinePollRepository<global::MvcShop.Models.OnlinePoll>)(((global::MvcShop.Models.Repositories.IOnlinePollRepository<global::MvcShop.Models.OnlinePoll>)(temp0))));
+                return ((global::MvcShop.Models.Repositories.IOnlinePollRepository<global::MvcShop.Models.OnlinePoll>)(fieldValue));
             }
         }
         
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_pollOpRepository")]
         public global::MvcShop.Models.Repositories.IPollOptionRepository<global::MvcShop.Models.PollOption> _pollOpRepository {
             get {
-                object temp0 = m_privateObject.GetField("_pollOpRepository");
-                global::System.Type temp1 = typeof(global::MvcShop.Models.Repositories.IPollOptionRepository<global::MvcShop.Models.PollOption>);
-                if (temp1.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
-                    global::System.Reflection.MethodInfo method = temp1.GetMethod("AttachShadow");
+                object fieldValue = m_privateObject.GetField("_pollOpRepository");
+                global::System.Type fieldType = typeof(global::MvcShop.Models.Repositories.IPollOptionRepository<global::MvcShop.Models.PollOption>);
+                if (fieldType.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))) {
+                    global::System.Reflection.MethodInfo method = fieldType.GetMethod("AttachShadow");
                     object[] methodParams = new object[1];
-                    methodParams[0] = temp0;
-                    temp0 = method.Invoke(null, methodParams);
+                    methodParams[0] = fieldValue;
+                    fieldValue = method.Invoke(null, methodParams);
                 }
-                return ((global::MvcShop.Models.Repositories.IPollOptionRepository<global::MvcShop.Models.PollOption>)(((global::MvcShop.Models.Repositories.IPollOptionRepository<global::MvcShop.Models.PollOption>)(temp0))));
+                return ((global::MvcShop.Models.Repositories.IPollOptionRepository<global::MvcShop.Models.PollOption>)(fieldValue));
             }
             // Writes straight into the private field, letting a test swap in a substitute
             // repository after the controller is built.
