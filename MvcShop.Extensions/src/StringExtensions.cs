@@ -25,13 +25,5 @@ namespace MvcShop.Extensions
                 return i;
             }).ToList();
         }
-
-        /// <summary>
-        /// Removes every character from startIndex to the end: "Category".RemoveChars(7) is "Categor".
-        /// </summary>
-        public static string RemoveChars(this string value, int startIndex)
-        {
-            return value.Remove(startIndex);
-        }
     }
 }

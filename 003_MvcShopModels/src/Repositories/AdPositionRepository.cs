@@ -22,7 +22,7 @@ namespace MvcShop.Models.Repositories
             int count = EntitySet.Count(c=>c.Mark == mark);
             // Returns true when the mark is already used by at least one position, and false when
             // it is unused.
-            return count > 0 ? true : false;
+            return count > 0;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace MvcShop.Models.Repositories
         public IEnumerable<AdList> GetAdList()
         {
             // Projects each ad into AdList, so only these five fields are read.
-            var sessionlist = from ads in EntitySet
+            var adList = from ads in EntitySet
                               select new AdList {
                                   AdsId = ads.AdsId,
                                   Mark = ads.Mark,
@@ -31,7 +31,7 @@ namespace MvcShop.Models.Repositories
 
             // The query runs here, once. The caller gets a separate list that later changes to the
             // set do not affect.
-            return sessionlist.ToList();
+            return adList.ToList();
         }
      
     }

@@ -16,7 +16,7 @@ namespace MvcShop.Models.Repositories
         public const string FieldPrefix = "it.";
         public const string NamePrefix = "@";
 
-        private CriteriaType cs;
+        private CriteriaType criteriaType;
         #endregion
 
         #region Constructors
@@ -108,8 +108,8 @@ namespace MvcShop.Models.Repositories
         /// </summary>
         public CriteriaType CriteriaType
         {
-            get { return cs; }
-            protected set { cs = value; }
+            get { return criteriaType; }
+            protected set { criteriaType = value; }
         }
         #endregion
 

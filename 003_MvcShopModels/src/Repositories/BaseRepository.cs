@@ -28,8 +28,7 @@ namespace MvcShop.Models.Repositories
                 Provider = ConfigurationManager.ConnectionStrings["ApplicationServices"].ProviderName,
                 ProviderConnectionString = connectionString
             };
-            EntityConnection conn = new EntityConnection(csb.ToString());
-            return conn;
+            return new EntityConnection(csb.ToString());
         }
 
         /// <summary>

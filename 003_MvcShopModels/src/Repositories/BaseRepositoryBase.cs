@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.Objects;
 using System.Linq;
-using MvcShop.Extensions;
 
 namespace MvcShop.Models.Repositories
 {
@@ -33,7 +32,7 @@ namespace MvcShop.Models.Repositories
             {
                 if (EntitySetName.EndsWith("y"))
                 {
-                    _entitiesSetName = EntitySetName.RemoveChars(EntitySetName.Length - 1) + "ies";
+                    _entitiesSetName = EntitySetName.Remove(EntitySetName.Length - 1) + "ies";
                 }
                 else
                 {
@@ -154,7 +153,7 @@ namespace MvcShop.Models.Repositories
             if (criteria == null)
                 throw new ArgumentNullException("criteria");
             var query = EntitySet.Where(criteria.Expression, criteria.Parameters.Select(p => new ObjectParameter(p.Name, p.Value)).ToArray());
-            return (int)query.Count();
+            return query.Count();
         }
 
         public void SaveChanges()
@@ -181,7 +180,7 @@ namespace MvcShop.Models.Repositories
             {
                 // Any query failure is rethrown as ApplicationException carrying only the message;
                 // the original exception type and stack are not kept.
-                list = query.AsEnumerable().Select(c => c).Cast<T>().ToList();
+                list = query.AsEnumerable().ToList();
             }
             catch (Exception e)
             {

@@ -25,7 +25,6 @@ namespace MvcShop.Models.Repositories
             var categorys = listFirstRecord.ToList();
             foreach (var item in categorys)
             {
-                var nav = item;
                 // One query per top-level category, so five top-level entries cost six database
                 // round trips.
                 var listSecondRecord = from cat in this.EntitySet
@@ -33,7 +32,7 @@ namespace MvcShop.Models.Repositories
                                        orderby cat.Position
                                        select new CNode { CategoryId = cat.CategoryId, CategoryName = cat.CategoryName };
 
-                nav.CNode = listSecondRecord.ToList();
+                item.CNode = listSecondRecord.ToList();
             }
 
             return categorys;

@@ -24,9 +24,9 @@ namespace MvcShop.Models.Repositories
         {
             // Loads all matching items in one query, then marks each for deletion. Ids with no row
             // are ignored, and an empty list deletes nothing but still saves.
-            IEnumerable<News> temps = EntitySet.Where(ContainsCriteria.ContainsExpression<News, int>(c => c.NewsId, values)).ToList();
+            IEnumerable<News> entities = EntitySet.Where(ContainsCriteria.ContainsExpression<News, int>(c => c.NewsId, values)).ToList();
 
-            foreach (News o in temps)
+            foreach (News o in entities)
             {
                 dataContext.DeleteObject(o);
             }
@@ -48,7 +48,7 @@ namespace MvcShop.Models.Repositories
         public IList<NewsList> FindAll(int page, int pageSize)
         {
             // Newest first by id. The projection keeps only the fields the list needs.
-            var temps = EntitySet.OrderByDescending(news => news.NewsId)
+            return EntitySet.OrderByDescending(news => news.NewsId)
                 .Select(news => new NewsList
                 {
                     NewsId = news.NewsId,
@@ -58,13 +58,11 @@ namespace MvcShop.Models.Repositories
                 .Skip((page - 1) * pageSize)
                 .Take(pageSize)
                 .ToList();
-
-            return temps;
         }
         public IList<NewsList> GetHeadLine(int size)
         {
             // Only headline items, latest date first, at most size of them.
-            var temp = EntitySet.Where(news => news.HeadLine == true)
+            return EntitySet.Where(news => news.HeadLine == true)
                  .OrderByDescending(news => news.DateTime)
                  .Select(news => new NewsList
                  {
@@ -75,7 +73,6 @@ namespace MvcShop.Models.Repositories
                  })
                  .Take(size)
                  .ToList();
-            return temp;
         }
         #endregion
         #endregion

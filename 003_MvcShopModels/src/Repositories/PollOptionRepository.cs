@@ -40,10 +40,9 @@ namespace MvcShop.Models.Repositories
             IEnumerable<PollOption> polloptions = EntitySet.Where(ContainsCriteria.ContainsExpression<PollOption, int>(c => c.PollOptionId, values)).ToList();
             foreach (PollOption p in polloptions)
             {
-                PollOption po = p;
                 // Each matched option gains exactly one ballot. An id repeated in values still
                 // matches its row once, so it adds one vote, not two.
-                po.Ballots = po.Ballots + 1;
+                p.Ballots = p.Ballots + 1;
                 Update(p.PollOptionId, p);
             }
             SaveChanges();

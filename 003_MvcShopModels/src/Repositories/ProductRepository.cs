@@ -46,12 +46,12 @@ namespace MvcShop.Models.Repositories
         /// </summary>
         public IEnumerable<ProductList> GetCategoryHotSell(int categoryId)
         {
-            var bulidCategoryInfos = from p in EntitySet
+            var products = from p in EntitySet
                                      where p.CategoryId == categoryId
                                      orderby p.SellAmount descending
                                      select new ProductList { CategoryId = categoryId, ProductId = p.ProductId, ProductName = p.ProductName };
 
-            return bulidCategoryInfos.Take(10).ToList();
+            return products.Take(10).ToList();
         }
     }
 }

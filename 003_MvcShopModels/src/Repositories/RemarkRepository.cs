@@ -11,11 +11,11 @@ namespace MvcShop.Models.Repositories
         }
 
         /// <summary>
-        /// At most 20 remarks of RemarkType 1 for the product, in no explicit order.
+        /// At most 20 reviews (RemarkType.评论) of the product, in no explicit order.
         /// </summary>
         public IList<Remark> DefaultListRemarks(int productId)
         {
-            var query = EntitySet.Where(c => c.ProductId == productId && c.RemarkType == 1).Take(20);
+            var query = EntitySet.Where(c => c.ProductId == productId && c.RemarkType == (int)RemarkType.评论).Take(20);
             
             return query.ToList();
         }

@@ -90,9 +90,7 @@ namespace MvcShop.Models.Repositories
         /// </summary>
         public IList<User> FindAll(int page, int pageSize, Order orderExpr)
         {
-            var rolesList = ToList(orderExpr.OrderFrom(EntitySet).Skip((page - 1) * pageSize).Take(pageSize));
-
-            return rolesList;
+            return ToList(orderExpr.OrderFrom(EntitySet).Skip((page - 1) * pageSize).Take(pageSize));
         }
     }
 }

@@ -28,8 +28,6 @@ namespace MvcShop.Models.Services
             // left out of the list.
             ObjectQuery<Helper> helps = dataContext.Helpers;
             ObjectQuery<HelpCategory> helpCategories = dataContext.HelpCategories;
-            Expression<Func<Helper, int>> outer = help => help.CategoryId;
-            Expression<Func<HelpCategory, int>> inner = helpCate => helpCate.HelpCategoryId;
             // Ordering happens before Skip so paging stays stable; newest HelperId comes first.
             // Page is 1-based: page 3 with pageSize 10 skips 20 rows and takes rows 21 to 30.
             var results =(from help in helps

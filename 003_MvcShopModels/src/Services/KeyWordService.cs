@@ -38,26 +38,22 @@ namespace MvcShop.Models.Services
         public IEnumerable<string> GetDefaultHotKeyWord()
         {
 
-            List<string> list;
             // Top 15 keywords by search count, for when no input has been typed.
-            list = dataContext.SearchKeyWords
+            return dataContext.SearchKeyWords
                 .OrderByDescending(kw => kw.SearchTimes)
                 .Select(kw => kw.KeyWord)
                 .Take(15)
                 .ToList();
-            return list;
         }
         public IEnumerable<string> FindLikeKeyWords(string keyword)
         {
-            List<string> alist;
             // Up to 10 keywords that start with the given text, most searched first.
-            alist = dataContext.SearchKeyWords
+            return dataContext.SearchKeyWords
                     .Where(kw => kw.KeyWord.StartsWith(keyword))
                     .OrderByDescending(kw => kw.SearchTimes)
                     .Select(kw => kw.KeyWord)
                     .Take(10)
                     .ToList();
-            return alist;
         }
     }
 }

@@ -35,11 +35,11 @@ namespace MvcShop.Models.Services
        /// </summary>
        public IEnumerable<ProductsToRemarkModel> GetListPTR(int page, int pageSize)
        {
-           // This keeps all type 3 remarks plus any unhandled remark of another type. Newest ids
+           // This keeps all enquiries (RemarkType.咨询) plus any unhandled remark of another type. Newest ids
            // come first.
            return (from rem in dataContext.Remarks
                    join prod in dataContext.Products on rem.ProductId equals prod.ProductId
-                   where rem.RemarkType == 3 || rem.IsHandle == false
+                   where rem.RemarkType == (int)RemarkType.咨询 || rem.IsHandle == false
                    orderby rem.RemarkId descending
                    select new ProductsToRemarkModel
                    {

@@ -133,7 +133,7 @@ namespace MvcShop.Models.Services
                 .Where(criteria.Expression, criteria.Parameters.Select(
                         p => new ObjectParameter(p.Name, p.Value)).ToArray());
 
-            var controllerActions2 = from ca in orderExpr.OrderFrom(controllerActions)
+            var fControllerActions = from ca in orderExpr.OrderFrom(controllerActions)
                                      select new FControllerAction
                                      {
                                          ControllerActionId = ca.ControllerActionId,
@@ -144,7 +144,7 @@ namespace MvcShop.Models.Services
                                          (car => (car.RoleId == roleId && car.ControlerActionId == ca.ControllerActionId))
                                          .Select(car => car.IsAllowed).FirstOrDefault()
                                      };
-            return controllerActions2.Skip((page - 1) * pageSize).Take(pageSize).ToList();
+            return fControllerActions.Skip((page - 1) * pageSize).Take(pageSize).ToList();
         }
         #endregion
     }
