@@ -1,4 +1,4 @@
--- PostgreSQL schema of the LorviZa model (003_MvcShopModels/src/Models/LorviZa.ssdl): one table
+-- PostgreSQL schema of the LorviZa model (MvcShop.Models/src/Models/LorviZa.ssdl): one table
 -- per entity set, keys generated as identities. Safe to run again: it creates only what is missing.
 SET client_min_messages = warning;
 
