@@ -58,7 +58,7 @@ namespace MvcShop.MVC.Controllers
             {
                 try
                 {
-                    fproducts = _productsService.GetProByKeyWord(new EqualCriteria("Position", 4), 1, 6, new Order(OrderType.Desc, "ShelvesTime"));
+                    fproducts = _productsService.GetProByKeyWord(new EqualCriteria("Position", (int)PositionType.特价商品), 1, 6, new Order(OrderType.Desc, "ShelvesTime"));
                     DateTime expireTime = DateTime.Now.AddDays(1);
                     _msCache.Set<IEnumerable<FProductList>>("BargainProducts", fproducts, expireTime);
                 }
@@ -77,7 +77,7 @@ namespace MvcShop.MVC.Controllers
             {
                 try
                 {
-                    fproducts = _productsService.GetProByKeyWord(new EqualCriteria("Position", 3), 1, 9, new Order(OrderType.Desc, "SellAmount"));
+                    fproducts = _productsService.GetProByKeyWord(new EqualCriteria("Position", (int)PositionType.热门商品), 1, 9, new Order(OrderType.Desc, "SellAmount"));
                     DateTime expireTime = DateTime.Now.AddDays(1);
                     _msCache.Set<IEnumerable<FProductList>>("HotSellProducts", fproducts, expireTime);
                 }
@@ -122,7 +122,7 @@ namespace MvcShop.MVC.Controllers
             {
                 try
                 {
-                    fproducts = _productsService.GetProductList(new EqualCriteria("Position", 2), 1, 10, new Order(OrderType.Desc, "ProductId"));
+                    fproducts = _productsService.GetProductList(new EqualCriteria("Position", (int)PositionType.推荐商品), 1, 10, new Order(OrderType.Desc, "ProductId"));
                     DateTime expireTime = DateTime.Now.AddDays(1);
                     _msCache.Set<IEnumerable<ProductList>>("RecommendProducts", fproducts, expireTime);
                 }
@@ -141,7 +141,7 @@ namespace MvcShop.MVC.Controllers
             {
                 try
                 {
-                    Products = _productsService.GetProductList(new EqualCriteria("Position", 5), 1, 10, new Order(OrderType.Desc, "ShelvesTime"));
+                    Products = _productsService.GetProductList(new EqualCriteria("Position", (int)PositionType.最新上架), 1, 10, new Order(OrderType.Desc, "ShelvesTime"));
                     DateTime expireTime = DateTime.Now.AddDays(1);
                     _msCache.Set<IEnumerable<ProductList>>("JustShelvesProducts", Products, expireTime);
                 }

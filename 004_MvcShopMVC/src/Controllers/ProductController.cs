@@ -10,6 +10,7 @@ using MvcShop.Models;
 using MvcShop.Models.Repositories;
 using MvcShop.Models.Services;
 using MvcShop.Models.ViewDataModels;
+using MvcShop.MVC.Models.Constants;
 using PagedList;
 
 namespace MvcShop.MVC.Controllers
@@ -134,8 +135,8 @@ namespace MvcShop.MVC.Controllers
            else
            {
                shop = (ShoppingCart)Session["ShoppingCart"];
-               ShoppingProduct prolist = shop.Products.FirstOrDefault(c => c.ProductId == id);
-               if (prolist == null)
+               ShoppingProduct cartProduct = shop.Products.FirstOrDefault(c => c.ProductId == id);
+               if (cartProduct == null)
                {
                    Product product = _productRepository.Find(id);
                    if (product == null)
@@ -150,13 +151,13 @@ namespace MvcShop.MVC.Controllers
                }
                else
                {
-                   int newQuantity = quantity - prolist.Quantity; //得到买物车内商品要修改的数量
-                   prolist.Quantity = quantity;
-                   prolist.MinCount = quantity * prolist.SellPrice;
-                   shop.MaxCount = shop.MaxCount + newQuantity * prolist.SellPrice;
+                   int newQuantity = quantity - cartProduct.Quantity; //得到买物车内商品要修改的数量
+                   cartProduct.Quantity = quantity;
+                   cartProduct.MinCount = quantity * cartProduct.SellPrice;
+                   shop.MaxCount = shop.MaxCount + newQuantity * cartProduct.SellPrice;
                    var val = new
                    {
-                        MinCount = (prolist.MinCount).ToString("0.00"),
+                        MinCount = (cartProduct.MinCount).ToString("0.00"),
                         MaxCount = shop.MaxCount.ToString("0.00")
                    };
                    return Json(val,JsonRequestBehavior.AllowGet);
@@ -187,12 +188,12 @@ namespace MvcShop.MVC.Controllers
            if (Session["ShoppingCart"]!= null)
            {
               s = (ShoppingCart)Session["ShoppingCart"];
-              ShoppingProduct newlist = s.Products.FirstOrDefault(c => c.ProductId == id);
+              ShoppingProduct cartProduct = s.Products.FirstOrDefault(c => c.ProductId == id);
               
-              if (newlist != null)
+              if (cartProduct != null)
               {
-                  s.MaxCount = s.MaxCount - newlist.MinCount;
-                  s.Products.Remove(newlist);
+                  s.MaxCount = s.MaxCount - cartProduct.MinCount;
+                  s.Products.Remove(cartProduct);
               }
 
               Session["ShoppingCart"] = s;
@@ -219,7 +220,7 @@ namespace MvcShop.MVC.Controllers
            ProductsData.WithParameters(dic);
 
            ICriteria rule = new EqualCriteria("ProductId", id);
-           rule = rule.And(new EqualCriteria("RemarkType", 1));
+           rule = rule.And(new EqualCriteria("RemarkType", RemarkTypeConstants.ProductComment));
 
            ProductsData.WithPageIndex(page);
            ProductsData.WithCount(_remarkRepository.Count(rule));
@@ -338,7 +339,7 @@ namespace MvcShop.MVC.Controllers
                r.Body = i.ToString() + re.Body;
                r.DateTime = DateTime.Now;
                r.IsHandle = false;
-               r.RemarkType = 1;
+               r.RemarkType = RemarkTypeConstants.ProductComment;
                r.UserName = re.UserName;
                _remarkRepository.Add(r);
            }
@@ -368,7 +369,7 @@ namespace MvcShop.MVC.Controllers
                HttpCookie pCookies = new HttpCookie("ProductList");
                if (Request.Cookies["ProductList"]["productId"] != null)
                {
-                   string sValue = Request.Cookies["ProductList"].Values["productId"].ToString();
+                   string sValue = Request.Cookies["ProductList"].Values["productId"];
                    listpids = sValue.Split('ε');
               
                    if (String.IsNullOrEmpty(listpids.FirstOrDefault(c => c == cvalue)))  //判断此对像在Cookie中是否存在

@@ -268,7 +268,7 @@ namespace MvcShop.MVC.Controllers
             }
             #endregion
             #region Page View
-            FPData.WithPageIndex(Convert.ToInt32(page));
+            FPData.WithPageIndex(page);
             FPData.WithCount(_productRepository.Count(cr));
             FPData.WithTotal(pageSize);
             FPData.WithParameters(parameters);

@@ -36,10 +36,10 @@ namespace MvcShop.MVC.Controllers
         }
         public ActionResult CR()
         {
-            ICriteria a = new EqualCriteria("A", "a");
-            a = a.And(new EqualCriteria("B", "b"));
+            ICriteria criteria = new EqualCriteria("A", "a");
+            criteria = criteria.And(new EqualCriteria("B", "b"));
 
-            return Content(a.Expression);
+            return Content(criteria.Expression);
 
         }
     }

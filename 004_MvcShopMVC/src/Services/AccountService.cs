@@ -34,10 +34,10 @@ namespace MvcShop.MVC.Services
                     throw new Exception(ex.Message);
                 }
             }
-            var controller = controlerActions.Where(c => c.Name == controllerName).Where(c => c.IsControler).Select(c => c).FirstOrDefault();
+            var controller = controlerActions.Where(c => c.Name == controllerName).Where(c => c.IsControler).FirstOrDefault();
             if (controller != null)
             {
-                var ca = controlerActions.Where(c => c.Name == actionName).Where(c => c.IsControler == false).Where(c => c.ControlerName == controllerName).Select(c => c).FirstOrDefault();
+                var ca = controlerActions.Where(c => c.Name == actionName).Where(c => c.IsControler == false).Where(c => c.ControlerName == controllerName).FirstOrDefault();
                 return ca == null ? isAllowed(role, controller) : isAllowed(role, ca);
             }
             return true;
@@ -75,7 +75,7 @@ namespace MvcShop.MVC.Services
             var controllerActionRole =
                 cacheControllerActionRoles
                 .Where(c => c.ControlerActionId == controllerAction.ControllerActionId)
-                .Select(c => c).ToList();
+                .ToList();
             if (controllerActionRole.Count == 0)
             {
                 return true;

@@ -117,8 +117,7 @@ namespace MvcShop.MVC.Services
 				{
 					foreach (var ads in adsList)
 					{
-						var content = ads;
-						s.Append("<li><a href=\"" + HttpUtility.HtmlAttributeEncode(content.LinkUrl) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(content.Text) + "</a></li>");
+						s.Append("<li><a href=\"" + HttpUtility.HtmlAttributeEncode(ads.LinkUrl) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(ads.Text) + "</a></li>");
 					}
 				}
 
@@ -134,8 +133,7 @@ namespace MvcShop.MVC.Services
 				{
 					foreach (var ads in adsList)
 					{
-						var content = ads;
-						s.Append("<li><a href=\"" + HttpUtility.HtmlAttributeEncode(content.LinkUrl) + "\" target=\"_blank\"><img src=\"" + siteUrl + HttpUtility.HtmlAttributeEncode(content.ImageUrl) + "\" class=\"adimg\" border=\"0\"/></a></li>");
+						s.Append("<li><a href=\"" + HttpUtility.HtmlAttributeEncode(ads.LinkUrl) + "\" target=\"_blank\"><img src=\"" + siteUrl + HttpUtility.HtmlAttributeEncode(ads.ImageUrl) + "\" class=\"adimg\" border=\"0\"/></a></li>");
 					}
 				}
 			}

@@ -209,7 +209,7 @@ namespace MvcShop.MVC.Tests.Controllers
             NewUserInfo(users[0].UserId);
             Assert.IsTrue(Model<UsersViewData>(Admin<GeneralUsersManageController>().Index(1)).Users.Any(u => u.UserId == users[0].UserId));
             var grid = Admin<GeneralUsersManageController>().GetUserList(1, 20, "UserId", "desc", names[0], "UserName");
-            Assert.AreEqual(users[0].UserId, ((j<int, int, IEnumerable<Rows>>)((JsonResult)grid).Data).rows.Single().id);
+            Assert.AreEqual(users[0].UserId, ((GridJson<int, int, IEnumerable<Rows>>)((JsonResult)grid).Data).rows.Single().id);
 
             Assert.AreEqual(users[0].UserId, Model<User>(Admin<GeneralUsersManageController>().FindUser(names[0], null)).UserId);
             Assert.IsNull(Model<User>(Admin<GeneralUsersManageController>().FindUser(names[0], users[1].Email)), "a name and another user's e-mail");

@@ -24,7 +24,7 @@ namespace MvcShop.MVC.Handlers.Resources
             set { base["contentType"] = value; }
         }
 
-        [ConfigurationProperty("compress", DefaultValue = true)]
+        [ConfigurationProperty("compress", DefaultValue = ResourcesSettingsSection.DefaultCompress)]
         public bool Compress
         {
             [DebuggerStepThrough]
@@ -33,7 +33,7 @@ namespace MvcShop.MVC.Handlers.Resources
             set { base["compress"] = value; }
         }
 
-        [ConfigurationProperty("generateETag", DefaultValue = true)]
+        [ConfigurationProperty("generateETag", DefaultValue = ResourcesSettingsSection.DefaultGenerateETag)]
         public bool GenerateETag
         {
             [DebuggerStepThrough]
@@ -51,7 +51,7 @@ namespace MvcShop.MVC.Handlers.Resources
             set { base["version"] = value; }
         }
 
-        [ConfigurationProperty("cacheDurationInDays", DefaultValue = 365f)]
+        [ConfigurationProperty("cacheDurationInDays", DefaultValue = ResourcesSettingsSection.DefaultCacheDurationInDays)]
         public float CacheDurationInDays
         {
             [DebuggerStepThrough]

@@ -11,7 +11,7 @@ namespace MvcShop.MVC.Handlers.Resources
             get { return BaseGet(name) as ResourcesElement; }
         }
 
-        new public void Add(ResourcesElement element)
+        public void Add(ResourcesElement element)
         {
             this.BaseAdd(element);
         }

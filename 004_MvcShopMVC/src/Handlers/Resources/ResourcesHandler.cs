@@ -73,7 +73,7 @@ namespace MvcShop.MVC.Handlers.Resources
         //获取设定
         private static ResourcesElement GetSetting(IConfigurationManager configuration, string resourcesName)
         {
-            var settingsSection = configuration.GetSection<ResourcesSettingsSection>("resourcesSettings");
+            var settingsSection = configuration.GetSection<ResourcesSettingsSection>(ResourcesSettingsSection.SectionName);
             var matchedSetting = settingsSection.Resourcess[resourcesName];
                 
             ResourcesElement setting = null;
@@ -96,7 +96,7 @@ namespace MvcShop.MVC.Handlers.Resources
                 {
                     setting.Compress = settingsSection.Compress;
                 }
-                if (setting.CacheDurationInDays == 365 && settingsSection.CacheDurationInDays != 365)
+                if (setting.CacheDurationInDays == ResourcesSettingsSection.DefaultCacheDurationInDays && settingsSection.CacheDurationInDays != ResourcesSettingsSection.DefaultCacheDurationInDays)
                 {
                     setting.CacheDurationInDays = settingsSection.CacheDurationInDays;
                 }

@@ -38,7 +38,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             }
             catch (Exception e)
             {
-                ModelState.AddModelError("IP", e.Message.ToString());
+                ModelState.AddModelError("IP", e.Message);
             }
             return View();
         }
@@ -59,14 +59,14 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     model = from el in nd
                                 select new Navigator
                                 {
-                                    Title = el.FirstAttribute.Value.ToString(),
-                                    Action = el.Attribute("Action").Value.ToString(),
-                                    Controller = el.Attribute("Controller").Value.ToString(),
+                                    Title = el.FirstAttribute.Value,
+                                    Action = el.Attribute("Action").Value,
+                                    Controller = el.Attribute("Controller").Value,
                                     NNode =  from e in el.Elements()
                                                select new Node{
-                                                   Title = e.FirstAttribute.Value.ToString(),
-                                                   Action = e.Attribute("Action").Value.ToString(),
-                                                   Controller = e.Attribute("Controller").Value.ToString()
+                                                   Title = e.FirstAttribute.Value,
+                                                   Action = e.Attribute("Action").Value,
+                                                   Controller = e.Attribute("Controller").Value
                                                }
                                    };
 

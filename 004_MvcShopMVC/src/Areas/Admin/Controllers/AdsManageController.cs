@@ -35,7 +35,6 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
 
         public ActionResult AddAds()
         {
-            var date = DateTime.Now;
             var model = new Ads();
             ViewData["Select"] = GetCacheAdP();
             return View("EditAds", model);

@@ -65,7 +65,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             int total = _userRepository.Count(criteria);
             var productList = _userRepository.Find(criteria, page, rp, order);
             var rows = from n in productList select new Rows() { id = n.UserId, cell = new object[] { n.UserId, n.UserName, n.Email,n.LastLoginIP,n.LastLoginTime.ToString(),n.LastLogoutTime.ToString(),n.LoginTimes } };
-            return Json(new j<int, int, IEnumerable<Rows>>(total,page, rows));
+            return Json(new GridJson<int, int, IEnumerable<Rows>>(total,page, rows));
         }
 
         [HttpPost]

@@ -349,7 +349,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 new xVal.ServerSide.RulesException(errorInfo).AddModelStateErrors(ModelState, "product");
                 return View("Edit", product);
             }
-            product.ShelvesTime = (DateTime?)DateTime.Now;
+            product.ShelvesTime = DateTime.Now;
             _productRepository.Add(product);//添加产品
             _productRepository.SaveChanges();//提交保存
 
@@ -415,7 +415,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 return View("Edit", product);
             }
 
-            product.ShelvesTime = (DateTime?)DateTime.Now;
+            product.ShelvesTime = DateTime.Now;
             _productRepository.Update(product.ProductId, product);
             _productRepository.SaveChanges();
             
@@ -573,14 +573,14 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                     {
                         //图片后缀取自图片类型，不取文件名的后缀
                         string fileExt = "." + fileType.Substring(6).Replace("pjpeg", "jpeg");
-                        string f2 = Guid.NewGuid().ToString();
-                        string fullfileName = f2 + fileExt;
+                        string fileName = Guid.NewGuid().ToString();
+                        string fullfileName = fileName + fileExt;
                         //保存到目录
                         Request.Files[file].SaveAs(Path.Combine(uppath, fullfileName));
                         //创建缩略图
                         Bitmap bitmap = new Bitmap(Request.Files[file].InputStream);
                         var thumbnail = CreateThumbnail.CreateThumbnails(bitmap, 110, 110);
-                        thumbnail.Save(uppath + f2 + "-thumnail.png", ImageFormat.Png);
+                        thumbnail.Save(uppath + fileName + "-thumnail.png", ImageFormat.Png);
                         thumbnail.Dispose();
                         bitmap.Dispose();
 
@@ -664,7 +664,6 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                 return Json(new { msg = "出错了~特性内容不符合。" });
             }
 
-            var ce = new EqualCriteria("ProductId", ppc.ProductId);
             _ppcRepository.Add(ppc);
             _ppcRepository.SaveChanges();
 

@@ -41,7 +41,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         /// </summary>
         public ActionResult ManageRemark([DefaultValue(1)] int page)
         {
-            var criteria = new EqualCriteria("RemarkType", 3).Or(new EqualCriteria("IsHandle", false));
+            var criteria = new EqualCriteria("RemarkType", (int)RemarkType.咨询).Or(new EqualCriteria("IsHandle", false));
             ProductsData.WithPageIndex(page);
             ProductsData.WithCount(_remarkRepository.Count(criteria));
             ProductsData.WithTotal(pageSize);

@@ -297,13 +297,13 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
             {
                 foreach (var caId in ControllerActionId)
                 {
-                    var YesOrNo = new ControllerActionRole()
+                    var controllerActionRole = new ControllerActionRole()
                         {
                             ControlerActionId = caId,
                             IsAllowed = true,
                             RoleId = roleId
                         };
-                    _controllerActionRoleRepository.Add(YesOrNo);
+                    _controllerActionRoleRepository.Add(controllerActionRole);
                 }
                 _controllerActionRoleRepository.SaveChanges();
             }
@@ -370,13 +370,13 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                         }
                         if (!hasExsit)
                         {
-                            var YesOrNo = new ControllerActionRole()
+                            var controllerActionRole = new ControllerActionRole()
                             {
                                 ControlerActionId = ci,
                                 IsAllowed = true,
                                 RoleId = roleId
                             };
-                            _controllerActionRoleRepository.Add(YesOrNo);
+                            _controllerActionRoleRepository.Add(controllerActionRole);
                         }
                     }
 
@@ -528,8 +528,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
         #region 辅助相关
         public IEnumerable<ControllerAction> GetListCA()
         {
-            var selectDLL = _controllerActionRepository.Find(new EqualCriteria("IsControler", true));
-            return selectDLL;
+            return _controllerActionRepository.Find(new EqualCriteria("IsControler", true));
         }
         #endregion
 

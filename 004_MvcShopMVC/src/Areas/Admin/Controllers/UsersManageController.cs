@@ -47,7 +47,7 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
                             {
                                 DisplayName = user.UserName,
                                 User = user,
-                                Roles = (IDictionary<string, bool>)null,
+                                Roles = null,
                                 Status = user.IsOnline
                                              ? DetailsViewModel.StatusEnum.Online
                                              : !user.IsApproved

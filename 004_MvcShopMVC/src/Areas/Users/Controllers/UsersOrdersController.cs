@@ -182,17 +182,17 @@ namespace MvcShop.MVC.Areas.Users.Controllers {
 		[Authorize]
 		public ActionResult AccountAmount() {
 			_userName = User.Identity.Name;
-			Decimal th = new Decimal(0);
+			Decimal accountTotal = new Decimal(0);
 			var over = new Overage();
 			var ordTotal = _orderRepository.GetOrdersTotal(_userName);
 			var ua = _uARepository.Find(new EqualCriteria("UserName", _userName)).FirstOrDefault();
 			if (ua != null) {
 				SymmetricMethod ds = new SymmetricMethod();
-				th = Convert.ToDecimal(ds.Decrypto(ua.Amount));
+				accountTotal = Convert.ToDecimal(ds.Decrypto(ua.Amount));
 			}
-			over.AccountTotal = th.ToString("0.00");
+			over.AccountTotal = accountTotal.ToString("0.00");
 			over.OrdersTotal = ordTotal.ToString("0.00");
-			over.Overages = (th - ordTotal).ToString("0.00");
+			over.Overages = (accountTotal - ordTotal).ToString("0.00");
 			return View(over);
 		}
 		#endregion

@@ -85,8 +85,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             WithTitle("我的评论");
             this._userName = User.Identity.Name;
             ICriteria criteria = new EqualCriteria("UserName", _userName);
-            criteria = criteria.And(new EqualCriteria("RemarkType", 1));
-            Order order = new Order(OrderType.Desc, "RemarkId");
+            criteria = criteria.And(new EqualCriteria("RemarkType", RemarkTypeConstants.ProductComment));
 
             FUMData.WithPageIndex(page);
 
@@ -94,7 +93,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
 
             FUMData.WithTotal(pageSize);
 
-            var values = _remService.GetUserPTR(_userName, 1, page, pageSize);
+            var values = _remService.GetUserPTR(_userName, RemarkTypeConstants.ProductComment, page, pageSize);
 
             FUMData.WithProductsToRemarkModels(values);
 
@@ -113,8 +112,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             WithTitle("我的咨询");
             this._userName = User.Identity.Name;
             ICriteria criteria = new EqualCriteria("UserName", _userName);
-            criteria = criteria.And(new EqualCriteria("RemarkType", 3));
-            Order order = new Order(OrderType.Desc, "RemarkId");
+            criteria = criteria.And(new EqualCriteria("RemarkType", (int)RemarkType.咨询));
 
             FUMData.WithPageIndex(page);
 
@@ -122,7 +120,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
 
             FUMData.WithTotal(pageSize);
 
-            var values = _remService.GetUserPTR(_userName, 3, page, pageSize);
+            var values = _remService.GetUserPTR(_userName, (int)RemarkType.咨询, page, pageSize);
 
             FUMData.WithProductsToRemarkModels(values);
 
@@ -140,7 +138,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
             Remark remark = new Remark
                                 {
                                     ProductId = id,
-                                    RemarkType = 3,
+                                    RemarkType = (int)RemarkType.咨询,
                                     UserName = User.Identity.Name
                                 };
             return View("AddRemark", remark);
@@ -158,7 +156,7 @@ namespace MvcShop.MVC.Areas.Users.Controllers
 
             remark.ProductId = id;
 
-            remark.RemarkType = 1;
+            remark.RemarkType = RemarkTypeConstants.ProductComment;
 
 
 

@@ -3,9 +3,9 @@ namespace MvcShop.MVC.Areas.Admin.Controllers
     /// <summary>
     /// Grid JSON: { total, page, rows }, as the other grid actions send it.
     /// </summary>
-    public class j<T1, T2, T3>
+    public class GridJson<T1, T2, T3>
     {
-        public j(T1 total, T2 page, T3 rows)
+        public GridJson(T1 total, T2 page, T3 rows)
         {
             this.total = total;
             this.page = page;
