@@ -39,6 +39,6 @@ load_schema() {
   psql -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname='mvcshop'" | grep -q 1 || createdb mvcshop
   psql -q -d mvcshop -v ON_ERROR_STOP=1 -f "$ROOT/MvcShop.Models/Schema/LorviZa.sql" >/dev/null
   # The Membership accounts (UsersManage) live in SQLite under the web root's App_Data.
-  mkdir -p "$ROOT/004_MvcShopMVC/src/App_Data"
-  sqlite3 "$ROOT/004_MvcShopMVC/src/App_Data/membership.db" < "$ROOT/004_MvcShopMVC/Schema/Membership.sql"
+  mkdir -p "$ROOT/MvcShop.MVC/src/App_Data"
+  sqlite3 "$ROOT/MvcShop.MVC/src/App_Data/membership.db" < "$ROOT/MvcShop.MVC/Schema/Membership.sql"
 }

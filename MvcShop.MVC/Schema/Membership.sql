@@ -1,6 +1,6 @@
 -- ASP.NET Membership store of the back office's UsersManage pages: the table that Mono's
 -- System.Web.Security.SqliteMembershipProvider reads and writes (Web.config <membership>).
--- Loaded by scripts/common.sh into 004_MvcShopMVC/src/App_Data/membership.db.
+-- Loaded by scripts/common.sh into MvcShop.MVC/src/App_Data/membership.db.
 CREATE TABLE IF NOT EXISTS "Users" (
   "pId" GUID NOT NULL PRIMARY KEY,
   "Username" TEXT NOT NULL,
