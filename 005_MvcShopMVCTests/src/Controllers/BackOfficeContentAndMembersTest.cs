@@ -32,9 +32,9 @@ namespace MvcShop.MVC.Tests.Controllers
     /// and reviews through their controllers as the site's container builds them (test data carry Tag).
     /// </summary>
     [TestClass]
-    public class BackOffice2Test
+    public class BackOfficeContentAndMembersTest
     {
-        private static readonly string Tag = "b2" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private static readonly string Tag = "bc" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
         private static T Admin<T>(string user = null) where T : Controller
         {
