@@ -1,5 +1,5 @@
 // Stand-in for the VS2010 accessor base classes BaseShadow and ShadowingAttribute
-// (Microsoft.VisualStudio.QualityTools.UnitTestFramework), with the members the accessors in 002 call.
+// (Microsoft.VisualStudio.QualityTools.UnitTestFramework), with the members the accessors in MvcShop.MVC_Accessor call.
 using System;
 
 namespace Microsoft.VisualStudio.TestTools.UnitTesting

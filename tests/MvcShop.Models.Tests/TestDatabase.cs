@@ -5,7 +5,7 @@ namespace MvcShop.Models.Tests
 {
     /// <summary>
     /// Recreates a test database and loads the shipped schema into it, so every run starts from the
-    /// root category alone; the schema is read from schemaFolder/Schema. Shared with the web app's tests (005).
+    /// root category alone; the schema is read from schemaFolder/Schema. Shared with the web app's tests (MvcShop.MVCTests).
     /// </summary>
     public static class TestDatabase
     {
